@@ -325,10 +325,11 @@ namespace Insurance
         /// </summary>
         /// <param name="strSql">数据库命令</param>
         /// <returns></returns>
-        public bool ExecSql(string strSql)
+        public bool ExecSql(string strSql, params string[] values)
         {
             DBOpen();
             OleDbCommand cmd = new OleDbCommand(strSql, DBConnection);
+            foreach (string value in values) AddParameter(cmd, value);
 
 
             bool result = false;
@@ -401,7 +402,7 @@ namespace Insurance
         /// <param name="condition">条件</param>
         /// <param name="tablename">表名</param>
         /// <returns>记录数</returns>
-        public int GetRecordCount(string condition, string tablename)
+        public int GetRecordCount(string condition, string tablename, params string[] values)
         {
             string thests = "";
 
@@ -413,6 +414,7 @@ namespace Insurance
             DBOpen();
 
             OleDbCommand thecmd = new OleDbCommand(thests, DBConnection);
+            foreach (string value in values) AddParameter(thecmd, value);
             OleDbDataReader therea = thecmd.ExecuteReader();
             int thecounts = 0;
             while (therea.Read())
@@ -1132,13 +1134,14 @@ namespace Insurance
         /// </summary>
         /// <param name="cmdText">SQL命令</param>
         /// <param name="dataGridView">DataGridView对象</param>
-        public void FillDataGrid(string cmdText, DataGridView dataGridView)
+        public void FillDataGrid(string cmdText, DataGridView dataGridView, params string[] values)
         {
             try
             {
                 dataGridView.Rows.Clear();
                 DBOpen();
                 OleDbCommand cmd = new OleDbCommand(cmdText, DBConnection);
+                foreach (string value in values) AddParameter(cmd, value);
                 OleDbDataReader reader = cmd.ExecuteReader();
                 int i = 0;
                 while (reader.Read())

@@ -1,0 +1,8 @@
+using System.Windows.Forms;
+
+namespace Insurance
+{
+    public class Form2 : Form
+    {
+    }
+}
