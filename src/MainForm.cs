@@ -418,9 +418,10 @@ namespace Insurance
                     string AppPath = AppDomain.CurrentDomain.BaseDirectory;
 
                     object[] oParam;
-                    // Late-bound COM through the JRO ProgID, so no interop assembly is referenced.
-                    // If JRO is not registered, Activator throws and the catch below reports it.
-                    object oEng = Activator.CreateInstance(Type.GetTypeFromProgID("JRO.JetEngine"));
+                    // Late-bound through the JRO ProgID, so no interop assembly is referenced:
+                    // CreateObject gives the COM object on Windows and the program's own ProgId
+                    // class under mono. If neither exists, it throws and the catch below reports it.
+                    object oEng = Microsoft.VisualBasic.Interaction.CreateObject("JRO.JetEngine");
                     // CompactDatabase reads the first connection string and writes a new file from
                     // the second. Engine Type=5 selects the Jet 4.0 format. The target gets the
                     // same password as the source, so the file that replaces Insurance.mdb opens
@@ -436,8 +437,10 @@ namespace Insurance
                     //将压缩后的数据库文件改名为原数据库名字 
                     System.IO.File.Move(AppPath + "tempdb.mdb", AppPath + "Insurance.mdb");
 
-                    // Reached only when compact, delete and move all succeeded.
-                    System.Runtime.InteropServices.Marshal.ReleaseComObject(oEng);
+                    // Reached only when compact, delete and move all succeeded. Only a COM object
+                    // is released; the managed class under mono needs no release.
+                    if (System.Runtime.InteropServices.Marshal.IsComObject(oEng))
+                        System.Runtime.InteropServices.Marshal.ReleaseComObject(oEng);
                     oEng = null;
                     MessageBox.Show("成功压缩和修复数据库！", "提示", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
 
@@ -570,7 +573,7 @@ namespace Insurance
                 string AppPath = AppDomain.CurrentDomain.BaseDirectory;
 
                 object[] oParam;
-                object oEng = Activator.CreateInstance(Type.GetTypeFromProgID("JRO.JetEngine"));
+                object oEng = Microsoft.VisualBasic.Interaction.CreateObject("JRO.JetEngine");
                 oParam = new Object[2] { "Provider=Microsoft.Jet.OLEDB.4.0;Data Source=" + AppPath + "Insurance.mdb;Jet OLEDB:Database Password=DB_PASSWORD_PLACEHOLDER;",
                                              "Provider=Microsoft.Jet.OLEDB.4.0;Data Source=" + AppPath + "tempdb.mdb;Jet OLEDB:Engine Type=5;Jet OLEDB:Database Password=DB_PASSWORD_PLACEHOLDER;"};
                 oEng.GetType().InvokeMember("CompactDatabase", System.Reflection.BindingFlags.InvokeMethod, null, oEng, oParam);
@@ -579,7 +582,8 @@ namespace Insurance
                 //将压缩后的数据库文件改名为原数据库名字 
                 System.IO.File.Move(AppPath + "tempdb.mdb", AppPath + "Insurance.mdb");
 
-                System.Runtime.InteropServices.Marshal.ReleaseComObject(oEng);
+                if (System.Runtime.InteropServices.Marshal.IsComObject(oEng))
+                    System.Runtime.InteropServices.Marshal.ReleaseComObject(oEng);
                 oEng = null;
                 MessageBox.Show("成功压缩和修复数据库！", "提示", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
             }
@@ -605,7 +609,7 @@ namespace Insurance
 
         private void Help_Click(object sender, EventArgs e)
         {
-            System.Diagnostics.Process.Start("help.chm ");
+            System.Diagnostics.Process.Start("help.chm");
         }
 
         private void 软件注册ToolStripMenuItem_Click(object sender, EventArgs e)
