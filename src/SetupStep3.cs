@@ -513,6 +513,15 @@ namespace Insurance
         //强制打印
         private void bt_Print_Click(object sender, EventArgs e)
         {
+            PrintOut(this.pd_PrintPage);
+        }
+
+        /// <summary>
+        /// Prints one page drawn by printPage on the saved printer and paper size, after asking.
+        /// ShouFei prints its invoices through this too.
+        /// </summary>
+        public static void PrintOut(PrintPageEventHandler printPage)
+        {
             CUntily Untily = new CUntily();
             // The printer and paper size come from the saved settings, not from the boxes on this
             // form. Changes must be confirmed with bt_OK before a sample print will use them.
@@ -573,7 +582,24 @@ namespace Insurance
 
                 PrintDocument p = new PrintDocument();
                 p.DocumentName = "二手车销售统一发票";
-                p.PrintPage += new PrintPageEventHandler(this.pd_PrintPage);
+                // Mono's libgdiplus puts printed text in points whatever the page unit, while lines
+                // and pictures go in hundredths of an inch (seen: the text came out 100/72 too far
+                // right and down). Under mono the page is therefore drawn on a bitmap, where both
+                // agree (100 dpi, drawn 3 times finer), and the bitmap is printed.
+                if (Type.GetType("Mono.Runtime") == null)
+                    p.PrintPage += printPage;
+                else
+                    p.PrintPage += delegate(object sender, PrintPageEventArgs e)
+                    {
+                        Bitmap page = new Bitmap(e.PageBounds.Width * 3, e.PageBounds.Height * 3);
+                        page.SetResolution(100, 100);
+                        using (Graphics g = Graphics.FromImage(page))
+                        {
+                            g.ScaleTransform(3, 3);
+                            printPage(sender, new PrintPageEventArgs(g, e.MarginBounds, e.PageBounds, e.PageSettings));
+                        }
+                        e.Graphics.DrawImage(page, 0, 0, e.PageBounds.Width, e.PageBounds.Height);
+                    };
 
                 //设置页
 
@@ -595,7 +621,7 @@ namespace Insurance
                 try
                 {
 
-                    // Print raises PrintPage on this thread, so any exception from pd_PrintPage
+                    // Print raises PrintPage on this thread, so any exception from printPage
                     // also lands in this catch. That includes a short ZuoBiao, a bad number or a
                     // bad format string, and all of them show the printer error message.
                     p.Print();
@@ -614,6 +640,22 @@ namespace Insurance
         //打印画面
 
         private void pd_PrintPage(object sender, PrintPageEventArgs e)
+        {
+            DrawInvoice(e.Graphics, new string[] { "135081520003", "15002387", "2016-09-22", "135081520003", "15002387", "560023792",
+                "T34+>H$@ffg-&^>df<S]sfj<f+34+8G", "发票代码:135081520003,发票号码:15002387,日期:2016-11-18,金额:￥262000",
+                "王先生", "123456789012345678", "示例甲公司", "13800000000", "示例甲公司", "123456789012345678", "示例省示例市示例路1号", "13800000000",
+                "冀R12345", "360006605689", "小型轿车", "LBVCU3108DSG02267", "宝马牌BMW7201LL(BMW525Li)", "廊坊市车管所", "262000",
+                "示例乙商行", "示例省示例市示例路1号", "91000000000000000X", "示例银行6222000000000000", "13800000000",
+                "示例甲公司", "91000000000000000X", "示例省示例市示例路1号", "示例银行6222000000000000", "13800000000", "备注", "示例甲公司", "王先生" });
+        }
+
+        /// <summary>
+        /// Draws one invoice: the sample (pd_PrintPage) or one issued by ShouFei. values: 0 invoice
+        /// code, 1 invoice number, 2 date, 3-5 machine code, number and machine number, 6 tax
+        /// control code, 7 QR text, 8-35 the fields of ZuoBiao rows 4 to 32 (buyer ... issuer, in
+        /// GetCaoGao's column order), the amount (22) serving rows 18 and 19.
+        /// </summary>
+        public static void DrawInvoice(Graphics gp, string[] values)
         {
             CUntily Untily = new CUntily();
             // Settings are read again for each page, so the sample always reflects what is stored
@@ -639,7 +681,6 @@ namespace Insurance
             x = (float)(100 * (Left + 20) / Rate);
             y = (float)(100 * (Top + 32) / Rate);
 
-            Graphics gp = e.Graphics;
             Font f1 = new Font("宋体", 10.5f);
 
             Font fHeader;
@@ -675,9 +716,9 @@ namespace Insurance
             //添加发票代码，发票号码
             if (Parameter[5] == "是")
             {
-                gp.DrawString("135081520003",fb4,
+                gp.DrawString(values[0],fb4,
                     bPrint, new RectangleF(x + ConvertXY(168), y - ConvertXY(13), ConvertXY(50), ConvertXY(5)), FormatLeft);
-                gp.DrawString("15002387",fb4,
+                gp.DrawString(values[1],fb4,
                     bPrint, new RectangleF(x + ConvertXY(168), y - ConvertXY(8), ConvertXY(50), ConvertXY(5)), FormatLeft);
             }
 
@@ -693,13 +734,13 @@ namespace Insurance
 
                 gp.DrawString("发票代码：", f1, bcolor,
                         new RectangleF(x + ConvertXY(150), y - ConvertXY(13), ConvertXY(50), ConvertXY(5)), FormatLeft);
-                gp.DrawString("135081520003",fb4,
+                gp.DrawString(values[0],fb4,
                     bPrint, new RectangleF(x + ConvertXY(168), y - ConvertXY(13), ConvertXY(50), ConvertXY(5)), FormatLeft);
                 if (Parameter[5] == "否")
                 {
                     gp.DrawString("发票号码：", f1, bcolor,
                         new RectangleF(x + ConvertXY(150), y - ConvertXY(8), ConvertXY(50), ConvertXY(5)), FormatLeft);
-                    gp.DrawString("15002387",fb4,
+                    gp.DrawString(values[1],fb4,
                         bPrint, new RectangleF(x + ConvertXY(ZuoBiao[0, 0]), y - ConvertXY(8), ConvertXY(ZuoBiao[0, 1]), ConvertXY(5)), FormatLeft);
                 }
                 else
@@ -854,16 +895,16 @@ namespace Insurance
                     bPrint, new RectangleF(x + ConvertXY(ZuoBiao[7, 0]), y - ConvertXY(20), ConvertXY(ZuoBiao[1, 1]), ConvertXY(5)), FormatLeft);
             }
                 
-                gp.DrawString("2016-09-22", fHeader,
+                gp.DrawString(values[2], fHeader,
                     bPrint, new RectangleF(x + ConvertXY(ZuoBiao[1, 0]), y - ConvertXY(5), ConvertXY(ZuoBiao[1, 1]), ConvertXY(5)), FormatLeft);
-                gp.DrawString("135081520003", fHeader,
+                gp.DrawString(values[3], fHeader,
                     bPrint, new RectangleF(x + ConvertXY(ZuoBiao[2, 0]), y , ConvertXY(ZuoBiao[2, 1]), rowHeight), FormatLeft);
-                gp.DrawString("15002387",fHeader,
+                gp.DrawString(values[4],fHeader,
                     bPrint, new RectangleF(x + ConvertXY(ZuoBiao[2, 0]), y + rowHeight, ConvertXY(ZuoBiao[2, 1]), rowHeight), FormatLeft);
-                gp.DrawString("560023792", fHeader,
+                gp.DrawString(values[5], fHeader,
                     bPrint, new RectangleF(x + ConvertXY(ZuoBiao[2, 0]), y + rowHeight * 2, ConvertXY(ZuoBiao[2, 1]), rowHeight), FormatLeft);
 
-                gp.DrawString("T34+>H$@ffg-&^>df<S]sfj<f+34+8G", fHeader,
+                gp.DrawString(values[6], fHeader,
                     bPrint, new RectangleF(x + ConvertXY(ZuoBiao[3, 0]), y, ConvertXY(ZuoBiao[3, 1]) , rowHeight * 3), FormatLeft);
 
             //生成二维码
@@ -882,7 +923,7 @@ namespace Insurance
                 qrCodeEncoder.QRCodeVersion = Int32.Parse(EWM[2]);
                 qrCodeEncoder.QRCodeErrorCorrect = ThoughtWorks.QRCode.Codec.QRCodeEncoder.ERROR_CORRECTION.M;
                 Bitmap image;
-                string encoderContent = "发票代码:135081520003,发票号码:15002387,日期:2016-11-18,金额:￥262000";
+                string encoderContent = values[7];
                 image = qrCodeEncoder.Encode(encoderContent, System.Text.Encoding.UTF8);
                 // EWM[0] and EWM[1] are millimetre offsets from the form origin. The code adds 1
                 // mm more downward.
@@ -891,67 +932,67 @@ namespace Insurance
             }
 
 
-                    gp.DrawString("王先生", fHeader,
+                    gp.DrawString(values[8], fHeader,
                     bPrint, new RectangleF(x + ConvertXY(ZuoBiao[4, 0]), y + rowHeight * 3, ConvertXY(ZuoBiao[4, 1]), rowHeight), FormatLeft);
-                    gp.DrawString("123456789012345678", fHeader,
+                    gp.DrawString(values[9], fHeader,
                     bPrint, new RectangleF(x + ConvertXY(ZuoBiao[5, 0]), y + rowHeight * 3, ConvertXY(ZuoBiao[5, 1]), rowHeight), FormatLeft);
-                    gp.DrawString("示例甲公司", fHeader,
+                    gp.DrawString(values[10], fHeader,
                     bPrint, new RectangleF(x + ConvertXY(ZuoBiao[6, 0]), y + rowHeight * 4, ConvertXY(ZuoBiao[6, 1]), rowHeight), FormatLeft);
-                    gp.DrawString("13800000000", fHeader,
+                    gp.DrawString(values[11], fHeader,
                     bPrint, new RectangleF(x + ConvertXY(ZuoBiao[7, 0]), y + rowHeight * 4, ConvertXY(ZuoBiao[7, 1]), rowHeight), FormatLeft);
-                    gp.DrawString("示例甲公司", fHeader,
+                    gp.DrawString(values[12], fHeader,
                     bPrint, new RectangleF(x + ConvertXY(ZuoBiao[8, 0]), y + rowHeight * 5, ConvertXY(ZuoBiao[8, 1]), rowHeight), FormatLeft);
-                    gp.DrawString("123456789012345678", fHeader,
+                    gp.DrawString(values[13], fHeader,
                     bPrint, new RectangleF(x + ConvertXY(ZuoBiao[9, 0]), y + rowHeight * 5, ConvertXY(ZuoBiao[9, 1]), rowHeight), FormatLeft);
-                    gp.DrawString("示例省示例市示例路1号", fHeader,
+                    gp.DrawString(values[14], fHeader,
                     bPrint, new RectangleF(x + ConvertXY(ZuoBiao[10, 0]), y + rowHeight * 6, ConvertXY(ZuoBiao[10, 1]), rowHeight), FormatLeft);
-                    gp.DrawString("13800000000", fHeader,
+                    gp.DrawString(values[15], fHeader,
                     bPrint, new RectangleF(x + ConvertXY(ZuoBiao[11, 0]), y + rowHeight * 6, ConvertXY(ZuoBiao[11, 1]), rowHeight), FormatLeft);
-                    gp.DrawString("冀R12345", fHeader,
+                    gp.DrawString(values[16], fHeader,
                     bPrint, new RectangleF(x + ConvertXY(ZuoBiao[12, 0]), y + rowHeight * 7, ConvertXY(ZuoBiao[12, 1]), rowHeight), FormatLeft);
-                    gp.DrawString("360006605689", fHeader,
+                    gp.DrawString(values[17], fHeader,
                     bPrint, new RectangleF(x + ConvertXY(ZuoBiao[13, 0]), y + rowHeight * 7, ConvertXY(ZuoBiao[13, 1]), rowHeight), FormatLeft);
-                    gp.DrawString("小型轿车", fHeader,
+                    gp.DrawString(values[18], fHeader,
                     bPrint, new RectangleF(x + ConvertXY(ZuoBiao[14, 0]), y + rowHeight * 7, ConvertXY(ZuoBiao[14, 1]), rowHeight), FormatLeft);
-                    gp.DrawString("LBVCU3108DSG02267", fHeader,
+                    gp.DrawString(values[19], fHeader,
                     bPrint, new RectangleF(x + ConvertXY(ZuoBiao[15, 0]), y + rowHeight * 8, ConvertXY(ZuoBiao[15, 1]), rowHeight), FormatLeft);
-                    gp.DrawString("宝马牌BMW7201LL(BMW525Li)", fHeader,
+                    gp.DrawString(values[20], fHeader,
                     bPrint, new RectangleF(x + ConvertXY(ZuoBiao[16, 0]), y + rowHeight * 8, ConvertXY(ZuoBiao[16, 1]), rowHeight), FormatLeft);
-                    gp.DrawString("廊坊市车管所", fHeader,
+                    gp.DrawString(values[21], fHeader,
                     bPrint, new RectangleF(x + ConvertXY(ZuoBiao[17, 0]), y + rowHeight * 8, ConvertXY(ZuoBiao[17, 1]), rowHeight), FormatLeft);
-                    gp.DrawString(Money.ConvertSum("262000"), fHeader,
+                    gp.DrawString(Money.ConvertSum(values[22]), fHeader,
                     bPrint, new RectangleF(x + ConvertXY(ZuoBiao[18, 0]), y + rowHeight * 9, ConvertXY(ZuoBiao[18, 1]), rowHeight), FormatLeft);
-                    // Parameter[1] is used as a composite format string with the amount as {0}.
-                    // Unbalanced braces throw FormatException, and text without {0} prints as it
-                    // stands.
-                    gp.DrawString(Parameter[12]+string.Format(Parameter[1],float.Parse("262000")), fHeader,
+                    // Parameter[1] (BaseSetup.jine) holds 是/否 and picks the amount's format as
+                    // GetLiuShuiJinE does: 是 gives "{0:N2}" (262,000.00), anything else "{0:F2}"
+                    // (262000.00). Parameter[12] goes in front.
+                    gp.DrawString(Parameter[12]+string.Format(Parameter[1]=="是" ? "{0:N2}" : "{0:F2}",double.Parse(values[22])), fHeader,
                     bPrint, new RectangleF(x + ConvertXY(ZuoBiao[19, 0]), y + rowHeight * 9, ConvertXY(ZuoBiao[19, 1]), rowHeight), FormatLeft);
-                    gp.DrawString("示例乙商行", fHeader,
+                    gp.DrawString(values[23], fHeader,
                     bPrint, new RectangleF(x + ConvertXY(ZuoBiao[20, 0]), y + rowHeight * 10, ConvertXY(ZuoBiao[20, 1]), rowHeight), FormatLeft);
-                    gp.DrawString("示例省示例市示例路1号", fHeader,
+                    gp.DrawString(values[24], fHeader,
                     bPrint, new RectangleF(x + ConvertXY(ZuoBiao[21, 0]), y + rowHeight * 11, ConvertXY(ZuoBiao[21, 1]), rowHeight), FormatLeft);
-                    gp.DrawString("91000000000000000X", fHeader,
+                    gp.DrawString(values[25], fHeader,
                     bPrint, new RectangleF(x + ConvertXY(ZuoBiao[22, 0]), y + rowHeight * 11, ConvertXY(ZuoBiao[22, 1]), rowHeight), FormatLeft);
-                    gp.DrawString("示例银行6222000000000000", fHeader,
+                    gp.DrawString(values[26], fHeader,
                     bPrint, new RectangleF(x + ConvertXY(ZuoBiao[23, 0]), y + rowHeight * 12, ConvertXY(ZuoBiao[23, 1]), rowHeight), FormatLeft);
-                    gp.DrawString("13800000000", fHeader,
+                    gp.DrawString(values[27], fHeader,
                     bPrint, new RectangleF(x + ConvertXY(ZuoBiao[24, 0]), y + rowHeight * 12, ConvertXY(ZuoBiao[24, 1]), rowHeight), FormatLeft);
-                    gp.DrawString("示例甲公司", fHeader,
+                    gp.DrawString(values[28], fHeader,
                     bPrint, new RectangleF(x + ConvertXY(ZuoBiao[25, 0]), y + rowHeight * 13, ConvertXY(ZuoBiao[25, 1]), rowHeight * 2), FormatLeft);
-                    gp.DrawString("91000000000000000X", fHeader,
+                    gp.DrawString(values[29], fHeader,
                     bPrint, new RectangleF(x + ConvertXY(ZuoBiao[26, 0]), y + rowHeight * 13, ConvertXY(ZuoBiao[26, 1]), rowHeight), FormatLeft);
-                    gp.DrawString("示例省示例市示例路1号", fHeader,
+                    gp.DrawString(values[30], fHeader,
                     bPrint, new RectangleF(x + ConvertXY(ZuoBiao[27, 0]), y + rowHeight * 14, ConvertXY(ZuoBiao[27, 1]), rowHeight), FormatLeft);
-                    gp.DrawString("示例银行6222000000000000", fHeader,
+                    gp.DrawString(values[31], fHeader,
                     bPrint, new RectangleF(x + ConvertXY(ZuoBiao[28,0]), y + rowHeight * 15, ConvertXY(ZuoBiao[28, 1]), rowHeight), FormatLeft);
-                    gp.DrawString("13800000000", fHeader,
+                    gp.DrawString(values[32], fHeader,
                     bPrint, new RectangleF(x + ConvertXY(ZuoBiao[29, 0]), y + rowHeight * 15, ConvertXY(ZuoBiao[29, 1]), rowHeight), FormatLeft);
-                    gp.DrawString("备注",fHeader,
+                    gp.DrawString(values[33],fHeader,
                     bPrint, new RectangleF(x + ConvertXY(ZuoBiao[30, 0]), y + rowHeight * 16, ConvertXY(ZuoBiao[30, 1]), rowHeight), FormatLeft);
 
-                    gp.DrawString("示例甲公司", fHeader,
+                    gp.DrawString(values[34], fHeader,
                    bPrint, new RectangleF(x + ConvertXY(ZuoBiao[31, 0]), y + rowHeight * 17, ConvertXY(ZuoBiao[31, 1]), rowHeight), FormatLeft);
-                    gp.DrawString("王先生", fHeader,
+                    gp.DrawString(values[35], fHeader,
                    bPrint, new RectangleF(x + ConvertXY(ZuoBiao[32, 0]), y + rowHeight * 17, ConvertXY(ZuoBiao[32, 1]), rowHeight), FormatLeft);
 
 
@@ -975,7 +1016,7 @@ namespace Insurance
         /// </summary>
         /// <param name="zuobiao"></param>
         /// <returns></returns>
-        private float ConvertXY(double zuobiao)
+        private static float ConvertXY(double zuobiao)
         {
             return (float)(100 * zuobiao / 25.4);
         }
