@@ -355,31 +355,10 @@ namespace Insurance
                         xlApp.Cells[7, 1] = "使用发票金额";
                         xlApp.Cells[8, 1] = "作废发票数量";
                         xlApp.Cells[9, 1] = "剩余发票数量";
-                        // Opening balance counts invoices received before the start date whose
-                        // state is 0 now.
-                        int intSum1 = m_CUntily.GetRecordCount("InDate<#" + strStartDate + "#"+ " and InvoiceState=0","Invoice");
-                        string strSum1 = intSum1.ToString();
-                        // Purchased means received (InDate) within the range, whatever the current
-                        // state.
-                        int intSum2 = m_CUntily.GetRecordCount("InDate>=#" + strStartDate + "# and InDate<#" + strEndate + "# ", "Invoice");
-                        string strSum2 = intSum2.ToString();
-                        // Used covers every invoice issued in the range, void ones included, the
-                        // same as intSum in the detail sheet.
-                        int intUse = m_CUntily.GetRecordCount("OutDate>=#" + strStartDate + "# and OutDate<#" + strEndate + "# ","Invoice");
-                        string strUse = intUse.ToString();
-                        // The used amount excludes void invoices, the same as the detail sheet's
-                        // total.
-                        string strmoney1 = m_CUntily.GetLiuShuiJinE("OutDate>=#" + strStartDate + "# and OutDate<#" + strEndate + "# and InvoiceState<>3");
-
-                        // Voids are counted by NoDate, not OutDate, so an invoice issued earlier
-                        // and voided inside the range is counted here.
-                        int destory1 = m_CUntily.GetRecordCount("NoDate>=#" + strStartDate + "# and NoDate<#" + strEndate + "# and InvoiceState=3","Invoice");
-                        string destory11 = destory1.ToString();
-
-                        // Remaining counts every invoice in state 0 and does not depend on the
-                        // chosen dates.
-                        int remain1 = m_CUntily.GetRecordCount("InvoiceState=0","Invoice");
-                        string remain11 = remain1.ToString();
+                        // The six figures come from InvoiceTongJi.TongJi, which the 发票使用情况统计表
+                        // screen shows too, so the sheet and the screen agree for the same range.
+                        string[] tongji = InvoiceTongJi.TongJi(m_CUntily, strStartDate, strEndate);
+                        string strSum1 = tongji[0], strSum2 = tongji[1], strUse = tongji[2], strmoney1 = tongji[3], destory11 = tongji[4], remain11 = tongji[5];
                         xlApp.Cells[4, 2] = strSum1;
                         xlApp.Cells[5, 2] = strSum2;
                         xlApp.Cells[6, 2] = strUse;
