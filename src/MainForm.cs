@@ -460,12 +460,12 @@ namespace Insurance
             else if (e.Node == Problem)
             {
                 // A relative file name resolves against the current directory and opens in
-                // whatever program is associated with its extension.
-                System.Diagnostics.Process.Start("Problem.doc");
+                // whatever program is associated with its extension (OpenDocument).
+                OpenDocument("Problem.doc");
             }
             else if (e.Node == JianJie)
             {
-                System.Diagnostics.Process.Start("usemethod.doc");
+                OpenDocument("usemethod.doc");
             }
             else if (e.Node == StepSetup)
             {
@@ -607,9 +607,19 @@ namespace Insurance
             dlg.ShowDialog();
         }
 
+        /// <summary>
+        /// Opens a document or web address in the program associated with it. Mono does not hand a
+        /// file that is not executable to the desktop's opener, so it is handed to xdg-open here.
+        /// </summary>
+        private static void OpenDocument(string file)
+        {
+            try { System.Diagnostics.Process.Start(file); }
+            catch (System.ComponentModel.Win32Exception) { System.Diagnostics.Process.Start("xdg-open", file); }
+        }
+
         private void Help_Click(object sender, EventArgs e)
         {
-            System.Diagnostics.Process.Start("help.chm");
+            OpenDocument("help.chm");
         }
 
         private void 软件注册ToolStripMenuItem_Click(object sender, EventArgs e)
@@ -718,12 +728,12 @@ namespace Insurance
 
         private void 使用方法简介ToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            System.Diagnostics.Process.Start("usemethod.doc");
+            OpenDocument("usemethod.doc");
         }
 
         private void 系统常ToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            System.Diagnostics.Process.Start("Problem.doc");
+            OpenDocument("Problem.doc");
         }
 
         /// <summary>
@@ -907,7 +917,7 @@ namespace Insurance
         //公司网址
         private void toolStripStatusLabel3_Click(object sender, EventArgs e)
         {
-            System.Diagnostics.Process.Start("http://www.zallalia.example");
+            OpenDocument("http://www.zallalia.example");
         }
 
       

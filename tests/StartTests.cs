@@ -13,10 +13,6 @@ namespace Insurance.Tests
         public StartTests()
         {
             TestDb.Reset();
-            // xunit shadow-copies Insurance.exe, and mono looks for the dllmap'd wininet stand-in
-            // beside it: put a copy there (not needed once the runner's shadowCopy is off).
-            string shadow = Path.Combine(Path.GetDirectoryName(typeof(MainForm).Assembly.Location), "libwininet.so");
-            if (!File.Exists(shadow)) File.Copy(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "libwininet.so"), shadow);
         }
 
         /// <summary>
