@@ -583,22 +583,17 @@ namespace Insurance
                 PrintDocument p = new PrintDocument();
                 p.DocumentName = "二手车销售统一发票";
                 // Mono's libgdiplus puts printed text in points whatever the page unit, while lines
-                // and pictures go in hundredths of an inch (seen: the text came out 100/72 too far
-                // right and down). Under mono the page is therefore drawn on a bitmap, where both
-                // agree (100 dpi, drawn 3 times finer), and the bitmap is printed.
+                // and pictures go in hundredths of an inch (seen: the text came out 100/72 too large
+                // and too far right and down). Under mono the page is therefore drawn in points,
+                // scaled by 0.72 so that one unit is still a hundredth of an inch; then both agree.
                 if (Type.GetType("Mono.Runtime") == null)
                     p.PrintPage += printPage;
                 else
                     p.PrintPage += delegate(object sender, PrintPageEventArgs e)
                     {
-                        Bitmap page = new Bitmap(e.PageBounds.Width * 3, e.PageBounds.Height * 3);
-                        page.SetResolution(100, 100);
-                        using (Graphics g = Graphics.FromImage(page))
-                        {
-                            g.ScaleTransform(3, 3);
-                            printPage(sender, new PrintPageEventArgs(g, e.MarginBounds, e.PageBounds, e.PageSettings));
-                        }
-                        e.Graphics.DrawImage(page, 0, 0, e.PageBounds.Width, e.PageBounds.Height);
+                        e.Graphics.PageUnit = GraphicsUnit.Point;
+                        e.Graphics.ScaleTransform(0.72f, 0.72f);
+                        printPage(sender, e);
                     };
 
                 //设置页
