@@ -62,26 +62,20 @@ namespace Insurance
             this.groupBox2.SuspendLayout();
             ((ISupportInitialize)(this.dataGridView1)).BeginInit();
             this.SuspendLayout();
-            // 
             // label6
-            // 
             this.label6.AutoSize = true;
             this.label6.BackColor = SystemColors.ActiveCaption;
             this.label6.ForeColor = SystemColors.ActiveCaptionText;
             this.label6.Location = new Point(12, 6);
             this.label6.Name = "label6";
             this.label6.Text = m_Title;
-            // 
             // pictureBox1
-            // 
             this.pictureBox1.BackColor = SystemColors.ActiveCaption;
             this.pictureBox1.Dock = DockStyle.Top;
             this.pictureBox1.Name = "pictureBox1";
             this.pictureBox1.Size = new Size(734, 23);
             this.pictureBox1.TabStop = false;
-            // 
             // labels, textBoxes: one row per column
-            // 
             for (int i = 0; i < n; i++)
             {
                 this.labels[i] = new Label();
@@ -93,40 +87,28 @@ namespace Insurance
                 this.textBoxes[i].Location = new Point(140, 24 + i * 30);
                 this.textBoxes[i].Name = m_Columns[i];
                 this.textBoxes[i].Size = new Size(300, 21);
-                this.textBoxes[i].TabIndex = i;
                 this.groupBox1.Controls.Add(this.labels[i]);
                 this.groupBox1.Controls.Add(this.textBoxes[i]);
             }
-            // 
             // bt_Add
-            // 
             this.bt_Add.Location = new Point(460, 22 + (n - 1) * 30);
             this.bt_Add.Name = "bt_Add";
             this.bt_Add.Size = new Size(60, 23);
-            this.bt_Add.TabIndex = n;
             this.bt_Add.Text = "添加";
             this.bt_Add.Click += new EventHandler(this.bt_Add_Click);
-            // 
             // bt_Change
-            // 
             this.bt_Change.Location = new Point(526, 22 + (n - 1) * 30);
             this.bt_Change.Name = "bt_Change";
             this.bt_Change.Size = new Size(60, 23);
-            this.bt_Change.TabIndex = n + 1;
             this.bt_Change.Text = "修改";
             this.bt_Change.Click += new EventHandler(this.bt_Change_Click);
-            // 
             // bt_Delete
-            // 
             this.bt_Delete.Location = new Point(592, 22 + (n - 1) * 30);
             this.bt_Delete.Name = "bt_Delete";
             this.bt_Delete.Size = new Size(60, 23);
-            this.bt_Delete.TabIndex = n + 2;
             this.bt_Delete.Text = "删除";
             this.bt_Delete.Click += new EventHandler(this.bt_Delete_Click);
-            // 
             // groupBox1
-            // 
             this.groupBox1.Controls.Add(this.bt_Add);
             this.groupBox1.Controls.Add(this.bt_Change);
             this.groupBox1.Controls.Add(this.bt_Delete);
@@ -134,9 +116,7 @@ namespace Insurance
             this.groupBox1.Name = "groupBox1";
             this.groupBox1.Size = new Size(673, 30 + n * 30);
             this.groupBox1.Text = m_Title;
-            // 
             // dataGridView1: the key column (hidden), then one column per caption
-            // 
             this.dataGridView1.AllowUserToAddRows = false;
             this.dataGridView1.AllowUserToDeleteRows = false;
             this.dataGridView1.AllowUserToResizeRows = false;
@@ -156,17 +136,13 @@ namespace Insurance
             this.dataGridView1.SelectionMode = DataGridViewSelectionMode.FullRowSelect;
             this.dataGridView1.Size = new Size(633, 400);
             this.dataGridView1.SelectionChanged += new EventHandler(this.dataGridView1_SelectionChanged);
-            // 
             // groupBox2
-            // 
             this.groupBox2.Controls.Add(this.dataGridView1);
             this.groupBox2.Location = new Point(17, 44 + this.groupBox1.Height);
             this.groupBox2.Name = "groupBox2";
             this.groupBox2.Size = new Size(673, 440);
             this.groupBox2.Text = m_Title + "列表";
-            // 
             // BaseDataList
-            // 
             this.AutoScaleDimensions = new SizeF(6F, 12F);
             this.AutoScaleMode = AutoScaleMode.Font;
             this.Controls.Add(this.groupBox2);
@@ -295,14 +271,15 @@ namespace Insurance
         }
 
         /// <summary>
-        /// The picked row's values go into the text boxes, to be changed there.
+        /// The picked row's values go into the text boxes, to be changed there. While FillList
+        /// adds rows, a shown grid selects each new row before its cells hold values.
         /// </summary>
         private void dataGridView1_SelectionChanged(object sender, EventArgs e)
         {
             if (dataGridView1.SelectedRows.Count == 0)
                 return;
             for (int i = 0; i < textBoxes.Length; i++)
-                textBoxes[i].Text = dataGridView1.SelectedRows[0].Cells[i + 1].Value.ToString();
+                textBoxes[i].Text = Convert.ToString(dataGridView1.SelectedRows[0].Cells[i + 1].Value);
         }
     }
 }

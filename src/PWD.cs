@@ -46,95 +46,67 @@ namespace Insurance
             ((ISupportInitialize)(this.pictureBox1)).BeginInit();
             this.groupBox1.SuspendLayout();
             this.SuspendLayout();
-            // 
             // label6
-            // 
             this.label6.AutoSize = true;
             this.label6.BackColor = SystemColors.ActiveCaption;
             this.label6.ForeColor = SystemColors.ActiveCaptionText;
             this.label6.Location = new Point(12, 6);
             this.label6.Name = "label6";
             this.label6.Text = "密码修改";
-            // 
             // pictureBox1
-            // 
             this.pictureBox1.BackColor = SystemColors.ActiveCaption;
             this.pictureBox1.Dock = DockStyle.Top;
             this.pictureBox1.Name = "pictureBox1";
             this.pictureBox1.Size = new Size(734, 23);
             this.pictureBox1.TabStop = false;
-            // 
             // label1
-            // 
             this.label1.AutoSize = true;
             this.label1.Location = new Point(17, 28);
             this.label1.Name = "label1";
             this.label1.Text = "用户名";
-            // 
             // label2
-            // 
             this.label2.AutoSize = true;
             this.label2.Location = new Point(17, 58);
             this.label2.Name = "label2";
             this.label2.Text = "原密码";
-            // 
             // label3
-            // 
             this.label3.AutoSize = true;
             this.label3.Location = new Point(17, 88);
             this.label3.Name = "label3";
             this.label3.Text = "新密码";
-            // 
             // label4
-            // 
             this.label4.AutoSize = true;
             this.label4.Location = new Point(17, 118);
             this.label4.Name = "label4";
             this.label4.Text = "确认新密码";
-            // 
             // UserName
-            // 
             this.UserName.Location = new Point(100, 24);
             this.UserName.Name = "UserName";
             this.UserName.ReadOnly = true;
             this.UserName.Size = new Size(180, 21);
             this.UserName.TabStop = false;
-            // 
             // OldPWD
-            // 
             this.OldPWD.Location = new Point(100, 54);
             this.OldPWD.Name = "OldPWD";
             this.OldPWD.PasswordChar = '*';
             this.OldPWD.Size = new Size(180, 21);
-            this.OldPWD.TabIndex = 0;
-            // 
             // NewPWD
-            // 
             this.NewPWD.Location = new Point(100, 84);
             this.NewPWD.Name = "NewPWD";
             this.NewPWD.PasswordChar = '*';
             this.NewPWD.Size = new Size(180, 21);
-            this.NewPWD.TabIndex = 1;
-            // 
             // NewPWD2
-            // 
             this.NewPWD2.Location = new Point(100, 114);
             this.NewPWD2.Name = "NewPWD2";
             this.NewPWD2.PasswordChar = '*';
             this.NewPWD2.Size = new Size(180, 21);
-            this.NewPWD2.TabIndex = 2;
-            // 
             // bt_OK
-            // 
             this.bt_OK.Location = new Point(205, 148);
             this.bt_OK.Name = "bt_OK";
             this.bt_OK.Size = new Size(75, 23);
-            this.bt_OK.TabIndex = 3;
             this.bt_OK.Text = "确定";
             this.bt_OK.Click += new EventHandler(this.bt_OK_Click);
-            // 
             // groupBox1
-            // 
             this.groupBox1.Controls.Add(this.label1);
             this.groupBox1.Controls.Add(this.label2);
             this.groupBox1.Controls.Add(this.label3);
@@ -148,9 +120,7 @@ namespace Insurance
             this.groupBox1.Name = "groupBox1";
             this.groupBox1.Size = new Size(310, 185);
             this.groupBox1.Text = "密码修改";
-            // 
             // PWD
-            // 
             this.AutoScaleDimensions = new SizeF(6F, 12F);
             this.AutoScaleMode = AutoScaleMode.Font;
             this.Controls.Add(this.groupBox1);

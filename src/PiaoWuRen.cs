@@ -21,9 +21,7 @@ namespace Insurance
         private void InitializeComponent()
         {
             this.SuspendLayout();
-            // 
             // PiaoWuRen
-            // 
             this.AutoScaleDimensions = new SizeF(6F, 12F);
             this.AutoScaleMode = AutoScaleMode.Font;
             this.ClientSize = new Size(710, 460);

@@ -33,7 +33,7 @@ namespace Insurance
         private Button bt_Add;
         private Button bt_Change;
         private Button bt_Delete;
-        private RichTextBox richTextBox1;
+        private Label label8;
         private DataGridView dataGridView1;
 
         public UserManage()
@@ -66,184 +66,124 @@ namespace Insurance
             this.bt_Add = new Button();
             this.bt_Change = new Button();
             this.bt_Delete = new Button();
-            this.richTextBox1 = new RichTextBox();
+            this.label8 = new Label();
             this.dataGridView1 = new DataGridView();
             ((ISupportInitialize)(this.pictureBox1)).BeginInit();
             this.groupBox1.SuspendLayout();
             this.groupBox2.SuspendLayout();
             ((ISupportInitialize)(this.dataGridView1)).BeginInit();
             this.SuspendLayout();
-            // 
             // label6
-            // 
             this.label6.AutoSize = true;
             this.label6.BackColor = SystemColors.ActiveCaption;
             this.label6.ForeColor = SystemColors.ActiveCaptionText;
             this.label6.Location = new Point(12, 6);
             this.label6.Name = "label6";
             this.label6.Text = "用户管理";
-            // 
             // pictureBox1
-            // 
             this.pictureBox1.BackColor = SystemColors.ActiveCaption;
             this.pictureBox1.Dock = DockStyle.Top;
             this.pictureBox1.Name = "pictureBox1";
             this.pictureBox1.Size = new Size(734, 23);
             this.pictureBox1.TabStop = false;
-            // 
             // label1
-            // 
             this.label1.AutoSize = true;
             this.label1.Location = new Point(17, 28);
             this.label1.Name = "label1";
             this.label1.Text = "用户名";
-            // 
             // UserName
-            // 
             this.UserName.Location = new Point(80, 24);
             this.UserName.Name = "UserName";
             this.UserName.Size = new Size(150, 21);
-            this.UserName.TabIndex = 0;
-            // 
             // label2
-            // 
             this.label2.AutoSize = true;
             this.label2.Location = new Point(250, 28);
             this.label2.Name = "label2";
             this.label2.Text = "真实姓名";
-            // 
             // RealName
-            // 
             this.RealName.Location = new Point(313, 24);
             this.RealName.Name = "RealName";
             this.RealName.Size = new Size(150, 21);
-            this.RealName.TabIndex = 1;
-            // 
             // label3
-            // 
             this.label3.AutoSize = true;
             this.label3.Location = new Point(17, 58);
             this.label3.Name = "label3";
             this.label3.Text = "密码";
-            // 
             // PWD
-            // 
             this.PWD.Location = new Point(80, 54);
             this.PWD.Name = "PWD";
             this.PWD.PasswordChar = '*';
             this.PWD.Size = new Size(150, 21);
-            this.PWD.TabIndex = 2;
-            // 
             // label4
-            // 
             this.label4.AutoSize = true;
             this.label4.Location = new Point(250, 58);
             this.label4.Name = "label4";
             this.label4.Text = "电话";
-            // 
             // Tel
-            // 
             this.Tel.Location = new Point(313, 54);
             this.Tel.Name = "Tel";
             this.Tel.Size = new Size(150, 21);
-            this.Tel.TabIndex = 3;
-            // 
             // label5
-            // 
             this.label5.AutoSize = true;
             this.label5.Location = new Point(17, 88);
             this.label5.Name = "label5";
             this.label5.Text = "用户类型";
-            // 
             // UserKind
-            // 
             this.UserKind.DropDownStyle = ComboBoxStyle.DropDownList;
             this.UserKind.Items.AddRange(new object[] { "系统管理员", "普通" });
             this.UserKind.Location = new Point(80, 84);
             this.UserKind.Name = "UserKind";
             this.UserKind.Size = new Size(150, 20);
-            this.UserKind.TabIndex = 4;
-            // 
             // label7
-            // 
             this.label7.AutoSize = true;
             this.label7.Location = new Point(17, 118);
             this.label7.Name = "label7";
             this.label7.Text = "权限";
-            // 
             // Power0
-            // 
             this.Power0.AutoSize = true;
             this.Power0.Location = new Point(80, 116);
             this.Power0.Name = "Power0";
-            this.Power0.TabIndex = 5;
             this.Power0.Text = "基础设置";
-            // 
             // Power1
-            // 
             this.Power1.AutoSize = true;
             this.Power1.Location = new Point(175, 116);
             this.Power1.Name = "Power1";
-            this.Power1.TabIndex = 6;
             this.Power1.Text = "打印设置";
-            // 
             // Power2
-            // 
             this.Power2.AutoSize = true;
             this.Power2.Location = new Point(270, 116);
             this.Power2.Name = "Power2";
-            this.Power2.TabIndex = 7;
             this.Power2.Text = "发票入库";
-            // 
             // Power3
-            // 
             this.Power3.AutoSize = true;
             this.Power3.Location = new Point(365, 116);
             this.Power3.Name = "Power3";
-            this.Power3.TabIndex = 8;
             this.Power3.Text = "统计查询";
-            // 
             // bt_Add
-            // 
             this.bt_Add.Location = new Point(490, 22);
             this.bt_Add.Name = "bt_Add";
             this.bt_Add.Size = new Size(75, 23);
-            this.bt_Add.TabIndex = 9;
             this.bt_Add.Text = "添加";
             this.bt_Add.Click += new EventHandler(this.bt_Add_Click);
-            // 
             // bt_Change
-            // 
             this.bt_Change.Location = new Point(490, 52);
             this.bt_Change.Name = "bt_Change";
             this.bt_Change.Size = new Size(75, 23);
-            this.bt_Change.TabIndex = 10;
             this.bt_Change.Text = "修改";
             this.bt_Change.Click += new EventHandler(this.bt_Change_Click);
-            // 
             // bt_Delete
-            // 
             this.bt_Delete.Location = new Point(490, 82);
             this.bt_Delete.Name = "bt_Delete";
             this.bt_Delete.Size = new Size(75, 23);
-            this.bt_Delete.TabIndex = 11;
             this.bt_Delete.Text = "删除";
             this.bt_Delete.Click += new EventHandler(this.bt_Delete_Click);
-            // 
-            // richTextBox1
-            // 
-            this.richTextBox1.BackColor = SystemColors.Control;
-            this.richTextBox1.BorderStyle = BorderStyle.None;
-            this.richTextBox1.ForeColor = Color.Red;
-            this.richTextBox1.Location = new Point(575, 24);
-            this.richTextBox1.Name = "richTextBox1";
-            this.richTextBox1.ReadOnly = true;
-            this.richTextBox1.Size = new Size(85, 110);
-            this.richTextBox1.TabStop = false;
-            this.richTextBox1.Text = "修改用户时，密码不填则保留原密码。";
-            // 
+            // label8
+            this.label8.ForeColor = Color.Red;
+            this.label8.Location = new Point(575, 26);
+            this.label8.Name = "label8";
+            this.label8.Size = new Size(85, 80);
+            this.label8.Text = "修改用户时，密码不填则保留原密码。";
             // groupBox1
-            // 
             this.groupBox1.Controls.Add(this.label1);
             this.groupBox1.Controls.Add(this.UserName);
             this.groupBox1.Controls.Add(this.label2);
@@ -262,14 +202,12 @@ namespace Insurance
             this.groupBox1.Controls.Add(this.bt_Add);
             this.groupBox1.Controls.Add(this.bt_Change);
             this.groupBox1.Controls.Add(this.bt_Delete);
-            this.groupBox1.Controls.Add(this.richTextBox1);
+            this.groupBox1.Controls.Add(this.label8);
             this.groupBox1.Location = new Point(17, 38);
             this.groupBox1.Name = "groupBox1";
             this.groupBox1.Size = new Size(673, 150);
             this.groupBox1.Text = "用户信息";
-            // 
             // dataGridView1: user name, real name, kind, phone, then the hidden Power flags
-            // 
             this.dataGridView1.AllowUserToAddRows = false;
             this.dataGridView1.AllowUserToDeleteRows = false;
             this.dataGridView1.AllowUserToResizeRows = false;
@@ -289,17 +227,13 @@ namespace Insurance
             this.dataGridView1.SelectionMode = DataGridViewSelectionMode.FullRowSelect;
             this.dataGridView1.Size = new Size(633, 360);
             this.dataGridView1.SelectionChanged += new EventHandler(this.dataGridView1_SelectionChanged);
-            // 
             // groupBox2
-            // 
             this.groupBox2.Controls.Add(this.dataGridView1);
             this.groupBox2.Location = new Point(17, 194);
             this.groupBox2.Name = "groupBox2";
             this.groupBox2.Size = new Size(673, 400);
             this.groupBox2.Text = "用户列表";
-            // 
             // UserManage
-            // 
             this.AutoScaleDimensions = new SizeF(6F, 12F);
             this.AutoScaleMode = AutoScaleMode.Font;
             this.Controls.Add(this.groupBox2);
@@ -418,19 +352,20 @@ namespace Insurance
         }
 
         /// <summary>
-        /// The picked user's values go into the fields; the password field stays empty.
+        /// The picked user's values go into the fields; the password field stays empty. While
+        /// FillList adds rows, a shown grid selects each new row before its cells hold values.
         /// </summary>
         private void dataGridView1_SelectionChanged(object sender, EventArgs e)
         {
             if (dataGridView1.SelectedRows.Count == 0)
                 return;
             DataGridViewRow row = dataGridView1.SelectedRows[0];
-            UserName.Text = row.Cells[0].Value.ToString();
-            RealName.Text = row.Cells[1].Value.ToString();
-            UserKind.Text = row.Cells[2].Value.ToString();
-            Tel.Text = row.Cells[3].Value.ToString();
+            UserName.Text = Convert.ToString(row.Cells[0].Value);
+            RealName.Text = Convert.ToString(row.Cells[1].Value);
+            UserKind.Text = Convert.ToString(row.Cells[2].Value);
+            Tel.Text = Convert.ToString(row.Cells[3].Value);
             PWD.Text = "";
-            string power = row.Cells[4].Value.ToString() + "0000";
+            string power = Convert.ToString(row.Cells[4].Value) + "0000";
             Power0.Checked = power[0] == '1';
             Power1.Checked = power[1] == '1';
             Power2.Checked = power[2] == '1';

@@ -31,55 +31,37 @@ namespace Insurance
             this.bt_OK = new Button();
             this.bt_Cancel = new Button();
             this.SuspendLayout();
-            // 
             // label1
-            // 
             this.label1.AutoSize = true;
             this.label1.Location = new Point(30, 33);
             this.label1.Name = "label1";
             this.label1.Text = "增值税率(%)";
-            // 
             // label2
-            // 
             this.label2.AutoSize = true;
             this.label2.Location = new Point(30, 68);
             this.label2.Name = "label2";
             this.label2.Text = "服务费比例(%)";
-            // 
             // ShuiLv
-            // 
             this.ShuiLv.Location = new Point(130, 29);
             this.ShuiLv.Name = "ShuiLv";
             this.ShuiLv.Size = new Size(120, 21);
-            this.ShuiLv.TabIndex = 0;
-            // 
             // FuWuFeiLv
-            // 
             this.FuWuFeiLv.Location = new Point(130, 64);
             this.FuWuFeiLv.Name = "FuWuFeiLv";
             this.FuWuFeiLv.Size = new Size(120, 21);
-            this.FuWuFeiLv.TabIndex = 1;
-            // 
             // bt_OK
-            // 
             this.bt_OK.Location = new Point(94, 110);
             this.bt_OK.Name = "bt_OK";
             this.bt_OK.Size = new Size(75, 23);
-            this.bt_OK.TabIndex = 2;
             this.bt_OK.Text = "确定";
             this.bt_OK.Click += new EventHandler(this.bt_OK_Click);
-            // 
             // bt_Cancel
-            // 
             this.bt_Cancel.DialogResult = DialogResult.Cancel;
             this.bt_Cancel.Location = new Point(175, 110);
             this.bt_Cancel.Name = "bt_Cancel";
             this.bt_Cancel.Size = new Size(75, 23);
-            this.bt_Cancel.TabIndex = 3;
             this.bt_Cancel.Text = "取消";
-            // 
             // ZengZhiShui
-            // 
             this.AcceptButton = this.bt_OK;
             this.AutoScaleDimensions = new SizeF(6F, 12F);
             this.AutoScaleMode = AutoScaleMode.Font;

@@ -4,13 +4,28 @@ using Xunit;
 
 namespace Insurance.Tests
 {
-    public class BaseDataTests
+    public class BaseDataTests : IDisposable
     {
+        Form host = new Form();
+
         public BaseDataTests()
         {
             TestDb.Reset();
             MainForm.USERNAME = "admin";
             MainForm.USERKIND = "系统管理员";
+        }
+
+        public void Dispose()
+        {
+            host.Dispose();
+        }
+
+        /// <summary>Shows the screen as the main window does, so Load runs and the grid has a handle.</summary>
+        T Show<T>(T screen) where T : Control
+        {
+            host.Controls.Add(screen);
+            host.Show();
+            return screen;
         }
 
         static void Pick(object screen, int row)
@@ -30,8 +45,7 @@ namespace Insurance.Tests
         {
             CUntily cu = new CUntily();
             cu.ExecSql("update Users set EndDate=?,IsEnd=? where UserName=?", "2030-05-06", "1", "admin");
-            UserManage f = new UserManage();
-            Ui.Click(f, "UserManage_Load");
+            UserManage f = Show(new UserManage());
             Ui.Get<TextBox>(f, "UserName").Text = "zhang";
             Ui.Get<TextBox>(f, "RealName").Text = "张三";
             Ui.Get<TextBox>(f, "PWD").Text = "123";
@@ -112,8 +126,7 @@ namespace Insurance.Tests
         [Fact]
         public void ListScreenAddsChangesAndDeletesRowsThatIssuingReads()
         {
-            Setup_Buy f = new Setup_Buy();
-            Ui.Click(f, "BaseDataList_Load");
+            Setup_Buy f = Show(new Setup_Buy());
             Fill(f, "示例甲公司", "示例路1号", "123456789012345678", "13800000000");
             Ui.Click(f, "bt_Add_Click");
             Fill(f, "示例乙公司", "示例路2号", "", "");
