@@ -169,7 +169,9 @@ namespace Insurance
             try
             {
                 CUntily cu = new CUntily();
-                int count = cu.GetOldRecordCount(FilePath.Text, "", "Invoice");
+                // The rows InputOldData reads; a file without the old InvoiceContent table throws
+                // here, before anything is replaced (InputOldData itself would return silently).
+                int count = cu.GetOldRecordCount(FilePath.Text, "", "Invoice a left join InvoiceContent b on a.InvoiceId=b.InvoiceId");
                 cu.InputOldData(FilePath.Text, "Invoice");
                 MessageBox.Show("数据导入成功！共导入" + count + "张发票。", "提示", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
             }

@@ -209,9 +209,14 @@ namespace Insurance.Tests
                 new SqliteCommand("create table OldInvoice as select InvoiceID,InvoiceDaiMa,InvoiceNumber,InDate,InUserName,OutDate,OutUserName,InvoiceState,NoDate,NoUserName from Invoice;"
                     + "create table InvoiceContent as select * from Invoice; drop table Invoice; alter table OldInvoice rename to Invoice", c).ExecuteNonQuery();
             }
+            string backup = Path.Combine(Path.GetTempPath(), "query_backup.mdb");
+            File.Copy("Insurance.mdb", backup, true);
             TestDb.Reset();
 
+            // A backup of this version is no old-version file: nothing is imported, and it says so.
             InputDataDialog f = new InputDataDialog();
+            Ui.Get<TextBox>(f, "FilePath").Text = backup;
+            Assert.StartsWith("导入失败！", Ui.Answer(DialogResult.Yes, () => Ui.Click(f, "bt_InputOld_Click")).Last());
             Ui.Get<TextBox>(f, "FilePath").Text = old;
             Assert.Equal("数据导入成功！共导入7张发票。", Ui.Answer(DialogResult.Yes, () => Ui.Click(f, "bt_InputOld_Click")).Last());
             CUntily cu = new CUntily();
