@@ -182,7 +182,8 @@ namespace Insurance
         }
 
         /// <summary>
-        /// Every table of a backup, with the same defaults as the migration in Program.Main.
+        /// Every table of a backup or of the copy an upgrade leaves (temp.mdb: Program.Main and
+        /// 软件升级), with the defaults for columns the file lacks.
         /// </summary>
         internal static void InputBackup(string FileName)
         {

@@ -868,31 +868,10 @@ namespace Insurance
                 string FileName = "temp.mdb";
                 if (System.IO.File.Exists(Application.StartupPath + "\\" + FileName))
                 {
-                    // Each call hands InputData the snapshot file and one table name, and a table
-                    // the upgrade must carry over needs its own line. The array is passed along
-                    // with the name; null passes none.
-                    cu.InputData(FileName, "BaseSetup", new string[] { "是", "是", "是", "是", "yyyy年MM月dd日", "否", "是", "圆" });
-                    cu.InputData(FileName, "CaoGao", null);
-                    cu.InputData(FileName, "Departmentname", null);
-                    cu.InputData(FileName, "Invoice", null);
-                    cu.InputData(FileName, "PreContent", null);
-                    cu.InputData(FileName, "PrintSetup", new string[] { "0", "0", "241", "178", "", "10.5", "宋体" });
-                    cu.InputData(FileName, "RowHeight", new string[] { "7.71" });
-                    cu.InputData(FileName, "Setup_BeiZhu", null);
-                    cu.InputData(FileName, "Setup_Buy", null);
-                    cu.InputData(FileName, "Setup_CarKind", null);
-                    cu.InputData(FileName, "Setup_ChangPai", null);
-                    cu.InputData(FileName, "Setup_MailCardLength", new string[] { "0", "18" });
-                    cu.InputData(FileName, "Setup_Manage", null);
-                    cu.InputData(FileName, "Setup_PaiMaiDepartment", null);
-                    cu.InputData(FileName, "Setup_Sale", null);
-                    cu.InputData(FileName, "Setup_ShiChang", null);
-                    cu.InputData(FileName, "Users", new string[] { "1", "1", "普通", "", "", "1111001", "2015-01-31", "0", "18" });
-                    cu.InputData(FileName, "ZuoBiao", null);
-                    cu.InputData(FileName, "ZuoBiao_EWM", null);
-                    cu.InputData(FileName, "Setup_LianXiRen", null);
-                    cu.InputData(FileName, "Setup_DaiBanRen", null);
-                    cu.InputData(FileName, "Setup_ShuiLv", null);
+                    // InputBackup makes one InputData call per table with the snapshot file, and a
+                    // table the upgrade must carry over needs its own line there. The array is
+                    // passed along with the name; null passes none.
+                    InputDataDialog.InputBackup(FileName);
                     // Reached only if every InputData call returned. An exception leaves temp.mdb
                     // in place, so the next click retries the import.
                     System.IO.File.Delete(FileName);

@@ -103,31 +103,7 @@ namespace Insurance
             if (File.Exists(Application.StartupPath + "\\" + DataBasePath))
             {
                 //需要初始化
-                gn.InputData(DataBasePath, "BaseSetup", new string[] { "是", "是", "是", "是", "yyyy年MM月dd日", "否", "是", "圆" });
-                gn.InputData(DataBasePath, "CaoGao", null);
-                gn.InputData(DataBasePath, "Departmentname", null);
-                gn.InputData(DataBasePath, "Invoice", null);
-                gn.InputData(DataBasePath, "PreContent", null);
-
-                gn.InputData(DataBasePath, "PrintSetup", new string[] { "0", "0", "241", "178", "", "10.5", "宋体" });
-                gn.InputData(DataBasePath, "RowHeight", new string[] { "7.71" });
-
-                gn.InputData(DataBasePath, "Setup_BeiZhu", null);
-                gn.InputData(DataBasePath, "Setup_Buy", null);
-                gn.InputData(DataBasePath, "Setup_CarKind", null);
-                gn.InputData(DataBasePath, "Setup_ChangPai", null);
-                gn.InputData(DataBasePath, "Setup_MailCardLength", new string[] { "0", "18" });
-                gn.InputData(DataBasePath, "Setup_Manage", null);
-                gn.InputData(DataBasePath, "Setup_PaiMaiDepartment", null);
-                gn.InputData(DataBasePath, "Setup_Sale", null);
-                gn.InputData(DataBasePath, "Setup_ShiChang", null);
-
-                gn.InputData(DataBasePath, "Users", new string[] { "1", "1", "普通", "", "", "1111001", "2015-01-31", "0", "18" });
-                gn.InputData(DataBasePath, "ZuoBiao", null);
-                gn.InputData(DataBasePath, "ZuoBiao_EWM", null);
-                gn.InputData(DataBasePath, "Setup_LianXiRen", null);
-                gn.InputData(DataBasePath, "Setup_DaiBanRen", null);
-                gn.InputData(DataBasePath, "Setup_ShuiLv", null);
+                InputDataDialog.InputBackup(DataBasePath);
                 
                 // Deleting the copy makes the migration run only once; if a later InputData call
                 // throws, the file stays and the migration repeats on the next start.
