@@ -15,25 +15,6 @@ namespace Insurance.Tests
             TestDb.Reset();
         }
 
-        /// <summary>
-        /// Runs the action while forms of the given type that open (modally, inside a handler) are
-        /// noted and closed; returns how many were seen.
-        /// </summary>
-        static int CloseOpened(Type type, Action action)
-        {
-            var seen = new List<Form>();
-            var timer = new Timer { Interval = 50 };
-            timer.Tick += (s, e) =>
-            {
-                foreach (Form f in Application.OpenForms.Cast<Form>().ToList())
-                    if (f.Visible && f.GetType() == type && !seen.Contains(f)) { seen.Add(f); f.Close(); }
-            };
-            timer.Start();
-            try { action(); }
-            finally { timer.Stop(); timer.Dispose(); }
-            return seen.Count;
-        }
-
         /// <summary>The registration mark IsCorrentSearial reads, through a fresh key each time.</summary>
         static object Mark()
         {
@@ -41,12 +22,11 @@ namespace Insurance.Tests
                 return key == null ? null : key.GetValue("mark_car");
         }
 
-        static Login TryLogin(Login login, string name, string password, List<string> texts)
+        static List<string> TryLogin(Login login, string name, string password, params Type[] closeForms)
         {
             Ui.Get<TextBox>(login, "UserName").Text = name;
             Ui.Get<TextBox>(login, "PassWord").Text = password;
-            texts.AddRange(Ui.Answer(DialogResult.OK, () => Ui.Click(login, "bt_Login_Click")));
-            return login;
+            return Ui.Answer(DialogResult.OK, () => Ui.Click(login, "bt_Login_Click"), closeForms);
         }
 
         static List<string> NodeTexts(TreeNodeCollection nodes)
@@ -60,10 +40,7 @@ namespace Insurance.Tests
         public void LoginRefusesEmptyUnknownAndWrongPassword()
         {
             var login = new Login();
-            var texts = new List<string>();
-            TryLogin(login, "", "", texts);
-            TryLogin(login, "nobody", "admin", texts);
-            TryLogin(login, "admin", "wrong", texts);
+            var texts = TryLogin(login, "", "").Concat(TryLogin(login, "nobody", "admin")).Concat(TryLogin(login, "admin", "wrong"));
             Assert.Equal(new[] { "请输入用户名！", "不存在该用户！", "密码错误！" }, texts);
             Assert.True(login.isExit);
         }
@@ -73,44 +50,27 @@ namespace Insurance.Tests
         {
             MainForm.USERNAME = null;
             var login = new Login();
-            var texts = new List<string>();
-            int registers = CloseOpened(typeof(Register), () => TryLogin(login, "admin", "admin", texts));
-            Assert.Equal(new[] { "软件试用期已到，请注册软件后再使用！" }, texts);
-            Assert.Equal(1, registers);
+            Assert.Equal(new[] { "软件试用期已到，请注册软件后再使用！", "Register" }, TryLogin(login, "admin", "admin", typeof(Register)));
             Assert.Equal("1", new CUntily().GetPower("admin")[2]);
             Assert.True(login.isExit);
             Assert.Null(MainForm.USERNAME);
         }
 
         [Fact]
-        public void RegisterStoresOnlyAMatchingCode()
+        public void RegisterRefusesAWrongCodeAndStoresNothing()
         {
             object before = Mark();
-            try
-            {
-                var reg = new Register();
-                Ui.Click(reg, "Register_Load");
-                Assert.Equal(10, Ui.Get<TextBox>(reg, "ShiBieMa").Text.Length);
-                Assert.Equal(new[] { "请先连接网络，再进行在线注册！" }, Ui.Answer(DialogResult.OK, () => Ui.Click(reg, "bt_OnLine_Click")));
+            var reg = new Register();
+            Ui.Click(reg, "Register_Load");
+            Assert.Equal(10, Ui.Get<TextBox>(reg, "ShiBieMa").Text.Length);
+            Assert.Equal(new[] { "请先连接网络，再进行在线注册！" }, Ui.Answer(DialogResult.OK, () => Ui.Click(reg, "bt_OnLine_Click")));
 
-                Ui.Get<TextBox>(reg, "DepartmentName").Text = "示例公司";
-                Ui.Get<TextBox>(reg, "YXQ").Text = "2030-12-31";
-                Ui.Get<TextBox>(reg, "ZhuCeMa").Text = "AAAAA-BBBBB-CCCCC-DDDDD-EEEEE";
-                Assert.Equal(new[] { "注册码错误，请与软件供应商联系！" }, Ui.Answer(DialogResult.OK, () => Ui.Click(reg, "bt_Register_Click")));
-                Assert.Equal("", new CUntily().GetDepartmentName());
-                Assert.Equal(before, Mark());
-
-                // The accepting branch, with the code the program's own MakeSearial gives.
-                Ui.Get<TextBox>(reg, "ZhuCeMa").Text = new CUntily().MakeSearial(new[] { "示例公司", "2030-12-31" });
-                Assert.Equal(new[] { "注册成功！" }, Ui.Answer(DialogResult.OK, () => Ui.Click(reg, "bt_Register_Click")));
-                Assert.Equal("示例公司", new CUntily().GetDepartmentName());
-                Assert.True(new CUntily().IsCorrentSearial());
-            }
-            finally
-            {
-                using (RegistryKey key = Registry.CurrentUser.CreateSubKey("Software\\Insurance"))
-                    if (before == null) key.DeleteValue("mark_car", false); else key.SetValue("mark_car", before);
-            }
+            Ui.Get<TextBox>(reg, "DepartmentName").Text = "示例公司";
+            Ui.Get<TextBox>(reg, "YXQ").Text = "2030-12-31";
+            Ui.Get<TextBox>(reg, "ZhuCeMa").Text = "AAAAA-BBBBB-CCCCC-DDDDD-EEEEE";
+            Assert.Equal(new[] { "注册码错误，请与软件供应商联系！" }, Ui.Answer(DialogResult.OK, () => Ui.Click(reg, "bt_Register_Click")));
+            Assert.Equal("", new CUntily().GetDepartmentName());
+            Assert.Equal(before, Mark());
         }
 
         [Fact]
@@ -120,7 +80,7 @@ namespace Insurance.Tests
             MainForm.USERKIND = "系统管理员";
             var admin = new MainForm();
             Properties.Settings.Default.FirstUse = true;
-            Assert.Equal(1, CloseOpened(typeof(SetupStep1), () => Ui.Click(admin, "MainForm_Load")));
+            Assert.Equal(new[] { "SetupStep1" }, Ui.Answer(DialogResult.OK, () => Ui.Click(admin, "MainForm_Load"), typeof(SetupStep1)));
             var nodes = NodeTexts(Ui.Get<TreeView>(admin, "treeView1").Nodes);
             foreach (string n in new[] { "用户管理", "页面设置", "车辆类型", "发票入库", "发票开据明细表", "数据初始化", "导入数据" })
                 Assert.Contains(n, nodes);

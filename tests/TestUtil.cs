@@ -68,7 +68,8 @@ namespace Insurance.Tests
 
         /// <summary>
         /// Runs the action while every message box it opens is answered with the given result;
-        /// forms of the given types that open are closed. Returns the message texts in order.
+        /// forms of the given types that open are closed. Returns the message texts and the
+        /// closed forms' type names in order.
         /// </summary>
         public static List<string> Answer(DialogResult result, Action action, params Type[] closeForms)
         {
@@ -85,7 +86,10 @@ namespace Insurance.Tests
                         f.DialogResult = result;
                     }
                     else if (closeForms.Contains(f.GetType()))
+                    {
+                        texts.Add(f.GetType().Name);
                         f.Close();
+                    }
                 }
             };
             timer.Start();
