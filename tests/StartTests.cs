@@ -105,6 +105,30 @@ namespace Insurance.Tests
         }
 
         [Fact]
+        public void MainWindowKeepsWizardAndTreeStateBetweenStarts()
+        {
+            MainForm.USERNAME = "admin";
+            MainForm.USERKIND = "系统管理员";
+            var first = new MainForm();
+            Properties.Settings.Default.FirstUse = true;
+            try
+            {
+                Ui.Answer(DialogResult.OK, () => Ui.Click(first, "MainForm_Load"), typeof(SetupStep1));
+                Ui.Get<TreeNode>(first, "SystemSetup").Collapse();
+                Ui.Call(first, "MainForm_FormClosed", null, null);
+                Properties.Settings.Default.Reload();
+                var next = new MainForm();
+                Assert.Empty(Ui.Answer(DialogResult.OK, () => Ui.Click(next, "MainForm_Load"), typeof(SetupStep1)));
+                Assert.False(Ui.Get<TreeNode>(next, "SystemSetup").IsExpanded);
+            }
+            finally
+            {
+                Properties.Settings.Default.FirstUse = Properties.Settings.Default.SystemNode = true;
+                Properties.Settings.Default.Save();
+            }
+        }
+
+        [Fact]
         public void WizardStepsSaveCompanyNameAndPrintChoices()
         {
             var step1 = new SetupStep1();

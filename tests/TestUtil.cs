@@ -23,6 +23,15 @@ namespace Insurance.Tests
                 BindingFlags.Instance | BindingFlags.NonPublic).GetValue(AppDomain.CurrentDomain);
             if (!setup.ApplicationBase.EndsWith("/")) setup.ApplicationBase += "/";
             Dir = AppDomain.CurrentDomain.BaseDirectory;
+            // Nor has it an entry assembly, so the settings provider would read System.dll's
+            // config: point it at the program's own, which a start of Insurance.exe reads, and
+            // keep the user's settings beside the tests.
+            object impl = typeof(System.Configuration.LocalFileSettingsProvider).GetField("impl", BindingFlags.Instance | BindingFlags.NonPublic)
+                .GetValue(Properties.Settings.Default.Providers["LocalFileSettingsProvider"]);
+            impl.GetType().GetMethod("CreateExeMap", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(impl, null);
+            var map = (System.Configuration.ExeConfigurationFileMap)impl.GetType().GetField("exeMapCurrent", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(impl);
+            map.ExeConfigFilename = Dir + "Insurance.exe.config";
+            map.LocalUserConfigFilename = Dir + "user.config";
         }
 
         /// <summary>Puts back the database the build made, and works in the output folder as the program does.</summary>
