@@ -261,7 +261,7 @@ namespace Insurance
         {
             CUntily cu = new CUntily();
             foreach (string column in CaoGaoColumns.Concat(InvoiceColumns))
-                Controls[column].Text = "";
+                SetText(Controls[column], "");
             string[] pre = cu.GetPreContent();
             for (int i = 0; i < PreContentFields.Length; i++)
                 Controls[PreContentFields[i]].Text = pre[i];
@@ -301,6 +301,16 @@ namespace Insurance
                 Fill(cu.GetPaiMaiXiangQing(name), PaiMaiAddress, PaiMaiNaShuiRenNumber, PaiMaiBank, PaiMaiBankTel);
             else
                 Fill(cu.GetShiChangXiangQing(name), ShiChangAddress, ShiChangNaShuiRenNumber, ShiChangBank, ShiChangBankTel);
+        }
+
+        /// <summary>
+        /// Under mono a ComboBox keeps its SelectedIndex when its Text is set to another text, so
+        /// picking that item again would raise no SelectedIndexChanged: the pick is cleared first.
+        /// </summary>
+        private static void SetText(Control field, string text)
+        {
+            if (field is ComboBox) ((ComboBox)field).SelectedIndex = -1;
+            field.Text = text;
         }
 
         private static void Fill(string[] values, params Control[] fields)
@@ -397,7 +407,7 @@ namespace Insurance
             KaiPiaoDate.Value = DateTime.ParseExact(caogao[0], "yyyy年MM月dd日", null);
             // JiDaDaiMa and ShuiKongMa (1 and 2) stay those of the invoice on screen.
             for (int i = 3; i < caogao.Length; i++)
-                Controls[CaoGaoColumns[i - 1]].Text = caogao[i];
+                SetText(Controls[CaoGaoColumns[i - 1]], caogao[i]);
         }
     }
 }

@@ -156,6 +156,13 @@ namespace Insurance.Tests
             Assert.Equal("", Field(s, "BuyDepartment"));
             // 发票作废 offers the invoice just printed.
             Assert.Equal("00000101", MainForm.m_FaPiaoNumber);
+
+            // The same buyer picked again for the next invoice comes back with its name.
+            Ui.Get<ComboBox>(s, "BuyDepartment").SelectedIndex = 0;
+            Set(s, "FuKuanJinE", "1000");
+            Ui.Answer(DialogResult.Yes, () => Ui.Click(s, "bt_KaiPiao_Click"));
+            Assert.Equal("王先生", Column("BuyDepartment", "00000102"));
+            Assert.Equal("示例省示例市示例路1号", Column("BuyAddress", "00000102"));
         }
 
         [Fact]
