@@ -34,9 +34,9 @@ namespace Insurance
             FaPiaoDaiMa.Text = InvoiceDaiMa;
             FaPiaoNumber.Text = InvoiceNumber;
 
-            // Setting Text makes the picker parse the stored date string, so that string must be
-            // in a format it can read.
-            KaPiaoDate.Text = invoicexiangqing[0];
+            // The date comes in the saved 日期格式; it is parsed as .NET's picker parses a Text, since
+            // mono's picker reads a Text only in its own CustomFormat.
+            KaPiaoDate.Value = DateTime.Parse(invoicexiangqing[0]);
             JiDaDaiMa.Text = invoicexiangqing[1];
             ShuiKongMa.Text = invoicexiangqing[2];
 

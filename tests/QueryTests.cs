@@ -56,7 +56,7 @@ namespace Insurance.Tests
             return grid.Rows.Cast<DataGridViewRow>().Select(r => (string)r.Cells[column].Value).ToArray();
         }
 
-        // Runs the action; the details dialog it opens is read (number, buyer, void mark) and closed.
+        // Runs the action; the details dialog it opens is read (number, date, buyer, void mark) and closed.
         static List<string> Details(Action action)
         {
             var seen = new List<string>();
@@ -65,7 +65,7 @@ namespace Insurance.Tests
             {
                 foreach (FaPiaoXiangQingDialog f in Application.OpenForms.OfType<FaPiaoXiangQingDialog>().Where(f => f.Visible).ToList())
                 {
-                    seen.AddRange(new[] { Ui.Get<Control>(f, "FaPiaoNumber").Text, Ui.Get<Control>(f, "BuyDepartment").Text, Ui.Get<Label>(f, "IsZuoFei").Visible ? "已作废" : "" });
+                    seen.AddRange(new[] { Ui.Get<Control>(f, "FaPiaoNumber").Text, Ui.Get<DateTimePicker>(f, "KaPiaoDate").Value.ToString("yyyy-MM-dd"), Ui.Get<Control>(f, "BuyDepartment").Text, Ui.Get<Label>(f, "IsZuoFei").Visible ? "已作废" : "" });
                     f.Close();
                 }
             };
@@ -84,7 +84,7 @@ namespace Insurance.Tests
             Ui.Get<TextBox>(f, "FaPiaoNumber").Text = "00000099";
             Assert.Equal(new[] { "不存在该发票！" }, Ui.Answer(DialogResult.OK, () => Ui.Click(f, "Find_Click")));
             Ui.Get<TextBox>(f, "FaPiaoNumber").Text = "00000003";
-            Assert.Equal(new[] { "00000003", "张三", "已作废" }, Details(() => Ui.Click(f, "Find_Click")));
+            Assert.Equal(new[] { "00000003", "2024-03-15", "张三", "已作废" }, Details(() => Ui.Click(f, "Find_Click")));
         }
 
         [Fact]
@@ -97,7 +97,9 @@ namespace Insurance.Tests
             Assert.Equal(new[] { "00000003" }, Column(grid, 1));
             Assert.Equal("2024-03-16", grid.Rows[0].Cells[3].Value);
             Assert.Equal("作废份数：1", Ui.Get<Label>(f, "HeJi").Text);
-            Assert.Equal(new[] { "00000003", "张三", "已作废" }, Details(() => Ui.Call(f, "dataGridView1_CellDoubleClick", null, new DataGridViewCellEventArgs(0, 0))));
+            // The details open in either 日期格式 the program offers.
+            new CUntily().ExecSql("update BaseSetup set DateFormat='yyyy-MM-dd'");
+            Assert.Equal(new[] { "00000003", "2024-03-15", "张三", "已作废" }, Details(() => Ui.Call(f, "dataGridView1_CellDoubleClick", null, new DataGridViewCellEventArgs(0, 0))));
         }
 
         [Fact]
