@@ -1,21 +1,16 @@
 using System;
-using System.Runtime.InteropServices;
 using System.Windows.Forms;
 
 namespace Insurance
 {
     /// <summary>
-    /// Program name, version and the registered company name; the latest version only when online.
+    /// Program name, version and the registered company name.
     /// </summary>
     public class About : Form
     {
-        [DllImport("wininet.dll", EntryPoint = "InternetGetConnectedState")]
-        private static extern bool InternetGetConnectedState(int Description, int ReservedValue);
-
         private Label label1;
         private Label label2;
         private Label DepartmentName;
-        private Label NewVersion;
         private Button bt_OK;
 
         public About()
@@ -28,7 +23,6 @@ namespace Insurance
             this.label1 = new Label();
             this.label2 = new Label();
             this.DepartmentName = new Label();
-            this.NewVersion = new Label();
             this.bt_OK = new Button();
             this.SuspendLayout();
             // 
@@ -54,12 +48,6 @@ namespace Insurance
             this.DepartmentName.Name = "DepartmentName";
             this.DepartmentName.Text = "单位名称：";
             // 
-            // NewVersion
-            // 
-            this.NewVersion.AutoSize = true;
-            this.NewVersion.Location = new System.Drawing.Point(32, 115);
-            this.NewVersion.Name = "NewVersion";
-            // 
             // bt_OK
             // 
             this.bt_OK.Location = new System.Drawing.Point(270, 150);
@@ -78,7 +66,6 @@ namespace Insurance
             this.Controls.Add(this.label1);
             this.Controls.Add(this.label2);
             this.Controls.Add(this.DepartmentName);
-            this.Controls.Add(this.NewVersion);
             this.Controls.Add(this.bt_OK);
             this.FormBorderStyle = FormBorderStyle.FixedDialog;
             this.MaximizeBox = false;
@@ -94,13 +81,7 @@ namespace Insurance
 
         private void About_Load(object sender, EventArgs e)
         {
-            CUntily cu = new CUntily();
-            DepartmentName.Text = "单位名称：" + cu.GetDepartmentName();
-            // As in MainForm, the maker's server is asked only while a connection is reported.
-            if (InternetGetConnectedState(0, 0))
-            {
-                NewVersion.Text = "最新版本：" + cu.GetVersion()[0];
-            }
+            DepartmentName.Text = "单位名称：" + new CUntily().GetDepartmentName();
         }
 
         private void bt_OK_Click(object sender, EventArgs e)

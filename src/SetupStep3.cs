@@ -617,8 +617,8 @@ namespace Insurance
                 {
 
                     // Print raises PrintPage on this thread, so any exception from printPage
-                    // also lands in this catch. That includes a short ZuoBiao, a bad number or a
-                    // bad format string, and all of them show the printer error message.
+                    // also lands in this catch. That includes a short ZuoBiao or a bad number, and
+                    // both show the printer error message.
                     p.Print();
 
 

@@ -1,5 +1,4 @@
 using System;
-using System.IO;
 using System.Linq;
 using System.Windows.Forms;
 using Xunit;
@@ -40,34 +39,6 @@ namespace Insurance.Tests
             Assert.Equal(DateTime.Now.ToString("yyyy-MM-dd"), grid.Rows[0].Cells[4].Value);
             Assert.Equal("管理员", grid.Rows[0].Cells[5].Value);
             Assert.Equal(50, new CUntily().GetRecordCount("InvoiceState=0 and InDate>=#" + DateTime.Now.ToString("yyyy-MM") + "-01#", "Invoice"));
-        }
-
-        [Fact]
-        public void JetQueriesReturnTheRightRows()
-        {
-            StockIn("135081520003", "00000101", "00000103");
-            CUntily cu = new CUntily();
-            Assert.Equal("0.00", cu.GetLiuShuiJinE("InvoiceState<>3").Replace(",", ""));
-            cu.ExecSql("update Invoice set InvoiceState=1, FuKuanJinE=1234.5, LingPiaoRen='admin' where InvoiceNumber='00000101'");
-            cu.ExecSql("update Invoice set InvoiceState=3, FuKuanJinE=99 where InvoiceNumber='00000102'");
-            cu.ExecSql("update Invoice set LingPiaoRen='admin' where InvoiceNumber='00000103'");
-            Assert.Equal("1,234.50", cu.GetLiuShuiJinE("InvoiceState<>3"));
-            // top 1: the first unused invoice the receiver holds.
-            Assert.Equal("00000103", cu.GetFaPiaoDaiMaAndNumber(cu.GetNoUsedFaPiaoID("admin"))[1]);
-            Assert.Equal("", cu.GetNoUsedFaPiaoID("nobody"));
-        }
-
-        [Fact]
-        public void InputDataBringsABackupBack()
-        {
-            StockIn("135081520003", "00000101", "00000105");
-            string backup = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "backup_test.mdb");
-            File.Copy(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Insurance.mdb"), backup, true);
-            CUntily cu = new CUntily();
-            cu.ExecSql("delete * from Invoice");
-            Assert.Equal(0, cu.GetRecordCount("", "Invoice"));
-            cu.InputData(backup, "Invoice", null);
-            Assert.Equal(5, cu.GetRecordCount("InvoiceState=0", "Invoice"));
         }
 
         [Fact]

@@ -115,10 +115,11 @@ namespace Insurance.Tests
             Range(f, Start, End);
             Ui.Click(f, "Find_Click");
             string[] screen = Column(Ui.Get<DataGridView>(f, "dataGridView1"), 1);
-            Assert.Equal(sheet, screen);
             // Opening stock (unused, booked before), booked in range, issued in range (the void
             // counted, the 1st of April not), amount without the void, voided by NoDate, unused now.
-            Assert.Equal(new[] { "1", "1", "3", "1,200.50", "1", "2" }, screen);
+            string[] figures = { "1", "1", "3", "1,200.50", "1", "2" };
+            Assert.Equal(figures, screen);
+            Assert.Equal(figures, sheet);
         }
 
         [Fact]
