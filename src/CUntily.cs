@@ -44,51 +44,67 @@ namespace Insurance
 
             //打开数据库
             DBOpen();
-            //清空指定的表
-            OleDbCommand destitnationclearCommand = new OleDbCommand("delete * from " + TableName, DBConnection);
-            destitnationclearCommand.ExecuteNonQuery();
-
-            OleDbDataAdapter destinationAdapter = new OleDbDataAdapter("select * from " + TableName, DBConnection);
-            OleDbCommandBuilder cb = new OleDbCommandBuilder(destinationAdapter);
-
-
-            DataSet destData = new DataSet();
-            destinationAdapter.Fill(destData, TableName);
-
-            //导入数据
-            foreach (DataRow r in SourceData.Tables[0].Rows)
+            // The table is emptied and refilled in one transaction, so a row that fails leaves the
+            // table as it was. The command builder's commands take the select command's transaction.
+            OleDbTransaction tran = DBConnection.BeginTransaction();
+            try
             {
-                DataRow rw = destData.Tables[TableName].NewRow();
+                //清空指定的表
+                OleDbCommand destitnationclearCommand = new OleDbCommand("delete * from " + TableName, DBConnection);
+                destitnationclearCommand.Transaction = tran;
+                destitnationclearCommand.ExecuteNonQuery();
 
-                int i = 0;
-                foreach (DataColumn c in destData.Tables[0].Columns)
+                OleDbDataAdapter destinationAdapter = new OleDbDataAdapter("select * from " + TableName, DBConnection);
+                destinationAdapter.SelectCommand.Transaction = tran;
+                OleDbCommandBuilder cb = new OleDbCommandBuilder(destinationAdapter);
+
+
+                DataSet destData = new DataSet();
+                destinationAdapter.Fill(destData, TableName);
+
+                //导入数据
+                foreach (DataRow r in SourceData.Tables[0].Rows)
                 {
-                    //如果源表中包含指定的列，则进行复制
-                    if (SourceData.Tables[0].Columns.Contains(c.ColumnName))
-                        rw[c.ColumnName] = r[c.ColumnName];
-                    else//否则，设置为默认值
+                    DataRow rw = destData.Tables[TableName].NewRow();
+
+                    int i = 0;
+                    foreach (DataColumn c in destData.Tables[0].Columns)
                     {
-                        if (DefaultValue != null && i < DefaultValue.Length)
-                            rw[c.ColumnName] = DefaultValue[i];
+                        //如果源表中包含指定的列，则进行复制
+                        if (SourceData.Tables[0].Columns.Contains(c.ColumnName))
+                            rw[c.ColumnName] = r[c.ColumnName];
+                        else//否则，设置为默认值
+                        {
+                            if (DefaultValue != null && i < DefaultValue.Length)
+                                rw[c.ColumnName] = DefaultValue[i];
+                        }
+
+                        //特殊情况，对于用户表如果包含Power属性，则直接复制Power属性
+                        if (TableName == "Users" && SourceData.Tables[0].Columns.Contains("Power"))
+                        {
+                            if (c.ColumnName == "Power")
+                            {
+                                rw["Power"] = r["Power"];
+                            }
+                        }
+                        i++;
                     }
 
-                    //特殊情况，对于用户表如果包含Power属性，则直接复制Power属性
-                    if (TableName == "Users" && SourceData.Tables[0].Columns.Contains("Power"))
-                    {
-                        if (c.ColumnName == "Power")
-                        {
-                            rw["Power"] = r["Power"];
-                        }
-                    }
-                    i++;
+                    destData.Tables[TableName].Rows.Add(rw);
                 }
 
-                destData.Tables[TableName].Rows.Add(rw);
+                destinationAdapter.Update(destData, TableName);
+                tran.Commit();
             }
-
-            destinationAdapter.Update(destData, TableName);
-
-            DBClose();
+            catch
+            {
+                tran.Rollback();
+                throw;
+            }
+            finally
+            {
+                DBClose();
+            }
         }
 
 
@@ -110,6 +126,7 @@ namespace Insurance
             }
             catch (OleDbException e)
             {
+                dbconnection.Close();
                 throw new Exception(e.Message);
             }
 
@@ -1158,6 +1175,8 @@ namespace Insurance
             }
             catch (Exception ex)
             {
+                // Closing the connection also ends a reader left open on it.
+                if (DBConnection != null) DBClose();
                 MessageBox.Show(ex.ToString());
             }
         }
@@ -1347,6 +1366,9 @@ namespace Insurance
             else
                 thests = "Select iif(isnull(sum(FukuanJinE)),0,sum(FukuanJinE)) from Invoice where " + condition;
 
+            // GetPrintParameter opens and closes DBConnection itself, so it runs before this
+            // method opens its own.
+            string[] parameter = GetPrintParameter();
             DBOpen();
 
             OleDbCommand thecmd = new OleDbCommand(thests, DBConnection);
@@ -1354,7 +1376,6 @@ namespace Insurance
             string jine = "0";
             if (therea.Read())
             {
-                string[] parameter = GetPrintParameter();
                 if(parameter[1]=="是")
                     jine = String.Format("{0:N2}", therea.GetDouble(0));
                 else

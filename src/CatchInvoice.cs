@@ -240,9 +240,9 @@ namespace Insurance
             string message = "";
             if (LingPiaoRen.Text == "")
                 message = "请选择领票人！";
-            else if (!Regex.IsMatch(FaPiaoDaiMa.Text, "^\\d{12}$"))
+            else if (!Regex.IsMatch(FaPiaoDaiMa.Text, "^[0-9]{12}$"))
                 message = "发票代码必须为12位数字！";
-            else if (!Regex.IsMatch(FaPiaoNumber1.Text, "^\\d{8}$") || !Regex.IsMatch(FaPiaoNumber2.Text, "^\\d{8}$"))
+            else if (!Regex.IsMatch(FaPiaoNumber1.Text, "^[0-9]{8}$") || !Regex.IsMatch(FaPiaoNumber2.Text, "^[0-9]{8}$"))
                 message = "发票号码必须为8位数字！";
             else if (string.CompareOrdinal(FaPiaoNumber1.Text, FaPiaoNumber2.Text) > 0)
                 message = "结尾号码不能小于开始号码！";

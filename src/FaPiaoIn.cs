@@ -502,14 +502,14 @@ namespace Insurance
 
          private void bbb() {
              Cursor.Current = Cursors.WaitCursor;
-             // Both formats are checked before Convert.ToInt64, so the conversion cannot throw on
-             // bad input.
-             if (!Regex.IsMatch(FaPiaoDaiMa.Text, "^\\d{12}$"))
+             // Both formats are checked for the digits 0-9 (\d would also let full-width digits
+             // through) before Convert.ToInt64, so the conversion cannot throw on bad input.
+             if (!Regex.IsMatch(FaPiaoDaiMa.Text, "^[0-9]{12}$"))
              {
                  MessageBox.Show("发票代码必须为12位数字！", "提示", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
                  return;
              }
-             else if (!Regex.IsMatch(FaPiaoNumber1.Text, "^\\d{8}$") || !Regex.IsMatch(FaPiaoNumber2.Text, "^\\d{8}$"))
+             else if (!Regex.IsMatch(FaPiaoNumber1.Text, "^[0-9]{8}$") || !Regex.IsMatch(FaPiaoNumber2.Text, "^[0-9]{8}$"))
              {
                  MessageBox.Show("发票号码必须为8位数字！", "提示", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
                  return;

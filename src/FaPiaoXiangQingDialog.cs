@@ -23,7 +23,7 @@ namespace Insurance
             // field blank.
             if (!untily.IsExistTheInvoice(InvoiceDaiMa,InvoiceNumber))
             {
-                MessageBox.Show("不存在该记录！", "提示", MessageBoxButtons.YesNo, MessageBoxIcon.Asterisk);
+                MessageBox.Show("不存在该记录！", "提示", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                 return;
             }
 

@@ -86,10 +86,11 @@ namespace Insurance
             if (MessageBox.Show("确实要生成报表吗？", "提示", MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
             {
                 // Every exception inside, whether from Excel or from the database, ends at the
-                // single message below.
+                // single message below, which gives the error's own text too.
+                Microsoft.Office.Interop.Excel.Application application = null;
                 try
                 {
-                    Microsoft.Office.Interop.Excel.Application application = new Microsoft.Office.Interop.Excel.ApplicationClass {
+                    application = new Microsoft.Office.Interop.Excel.ApplicationClass {
                         Visible = false
                     };
                     Microsoft.Office.Interop.Excel._Workbook workbook = application.Application.Workbooks.Add(true);
@@ -196,9 +197,12 @@ namespace Insurance
                     application.Visible = true;
                     application = null;
                 }
-                catch
+                catch (Exception ex)
                 {
-                    MessageBox.Show("无法启动Excel！\n\n可能是您的office软件没安装好。\n请安装完整版的office，并选择完全安装。", "提示", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+                    // Excel, if started, is shown with what was written, and the connection closed.
+                    if (application != null) application.Visible = true;
+                    utily.DBClose();
+                    MessageBox.Show("无法启动Excel！\n\n可能是您的office软件没安装好。\n请安装完整版的office，并选择完全安装。\n\n" + ex.Message, "提示", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                 }
             }
         }

@@ -391,11 +391,14 @@ namespace Insurance
                     try
                     {
                         // Overwrite is true, so an existing file of that name is replaced. The
-                        // second copy, to the System folder under a fixed name, is tried only
+                        // second copy, to the user's local application data folder (any user may
+                        // write there; it is made if missing) under a fixed name, is tried only
                         // after the first succeeds, and an error from either shows the same
                         // failure message.
                         System.IO.File.Copy(AppPath + "Insurance.mdb", filedlg.FileName, true);
-                        System.IO.File.Copy(AppPath + "Insurance.mdb", Environment.GetFolderPath(Environment.SpecialFolder.System) + "/Insurance_bak.mdb", true);
+                        string BakPath = Environment.GetFolderPath(Environment.SpecialFolder.LocalApplicationData);
+                        System.IO.Directory.CreateDirectory(BakPath);
+                        System.IO.File.Copy(AppPath + "Insurance.mdb", BakPath + "/Insurance_bak.mdb", true);
                     }
                     catch (Exception ex)
                     {
@@ -552,7 +555,9 @@ namespace Insurance
                 try
                 {
                     System.IO.File.Copy(AppPath + "Insurance.mdb", filedlg.FileName, true);
-                    System.IO.File.Copy(AppPath + "Insurance.mdb", Environment.GetFolderPath(Environment.SpecialFolder.System) + "/Insurance_bak.mdb", true);
+                    string BakPath = Environment.GetFolderPath(Environment.SpecialFolder.LocalApplicationData);
+                    System.IO.Directory.CreateDirectory(BakPath);
+                    System.IO.File.Copy(AppPath + "Insurance.mdb", BakPath + "/Insurance_bak.mdb", true);
                 }
                 catch (Exception ex)
                 {
@@ -748,13 +753,14 @@ namespace Insurance
                 if (MessageBox.Show("确实要升级吗？\n\n升级完成后，程序会自动启动，请耐心等待！", "升级提示",
                     MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
                 {
+                    XmlTextReader reader = null;
                     try
                     {
                         if (System.IO.File.Exists(Application.StartupPath + "\\" + "Update.xml"))
                         {
                             #region 解析更新文件
                             FileStream fs = new FileStream(Application.StartupPath + "\\" + "Update.xml", FileMode.Open);
-                            XmlTextReader reader = new XmlTextReader(fs);
+                            reader = new XmlTextReader(fs);
                             // A null resolver keeps the reader from fetching DTDs or external
                             // entities the file refers to.
                             reader.XmlResolver = null;
@@ -786,13 +792,12 @@ namespace Insurance
                                 if (double.Parse(Vdata) > double.Parse(OutData))
                                 {
                                     // temp.mdb is the snapshot the import further down reads back.
-                                    // These bare file names resolve against the current directory,
-                                    // not AppPath.
-                                    System.IO.File.Copy("Insurance.mdb", "temp.mdb", true);
+                                    // The copies go to the startup folder, where that import looks.
+                                    System.IO.File.Copy(Application.StartupPath + "\\Insurance.mdb", Application.StartupPath + "\\temp.mdb", true);
                                     // The yyyyMMddHHmmss stamp gives a 14-digit suffix, so each
                                     // attempt keeps its own copy. Two attempts within the same
                                     // second overwrite one another.
-                                    System.IO.File.Copy("Insurance.mdb", "数据备份" + System.DateTime.Now.ToString("yyyyMMddHHmmss") + ".mdb", true);
+                                    System.IO.File.Copy(Application.StartupPath + "\\Insurance.mdb", Application.StartupPath + "\\数据备份" + System.DateTime.Now.ToString("yyyyMMddHHmmss") + ".mdb", true);
                                     // An optional extra copy to a place the user picks, on top of
                                     // the two automatic copies above.
                                     if (MessageBox.Show("升级前请先将数据备份，若升级后数据丢失，可将此备份导入。", "提示", MessageBoxButtons.YesNo, MessageBoxIcon.Question) == System.Windows.Forms.DialogResult.Yes)
@@ -814,9 +819,10 @@ namespace Insurance
                                             }
                                         }
                                     }
-                                    // Process.Start returns at once, so this handler goes on to
-                                    // the import below while ShengJi.exe runs.
-                                    System.Diagnostics.Process.Start("ShengJi.exe");
+                                    // Process.Start returns at once; the handler ends here, so the
+                                    // import below does not run while ShengJi.exe runs.
+                                    System.Diagnostics.Process.Start(Application.StartupPath + "\\ShengJi.exe");
+                                    return;
                                 }
                                 else
                                 {
@@ -824,8 +830,8 @@ namespace Insurance
                                     // newer, with the same backup steps.
                                     if (MessageBox.Show("此程序已为最新版本，还需要继续升级吗？         ", "升级提示", MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
                                     {
-                                        System.IO.File.Copy("Insurance.mdb", "temp.mdb", true);
-                                        System.IO.File.Copy("Insurance.mdb", "数据备份" + System.DateTime.Now.ToString("yyyyMMddHHmmss") + ".mdb", true);
+                                        System.IO.File.Copy(Application.StartupPath + "\\Insurance.mdb", Application.StartupPath + "\\temp.mdb", true);
+                                        System.IO.File.Copy(Application.StartupPath + "\\Insurance.mdb", Application.StartupPath + "\\数据备份" + System.DateTime.Now.ToString("yyyyMMddHHmmss") + ".mdb", true);
                                         if (MessageBox.Show("升级前请先将数据备份，若升级后数据丢失，可将此备份导入。", "提示", MessageBoxButtons.YesNo, MessageBoxIcon.Question) == System.Windows.Forms.DialogResult.Yes)
                                         {
                                             string AppPath = AppDomain.CurrentDomain.BaseDirectory;
@@ -845,7 +851,8 @@ namespace Insurance
                                                 }
                                             }
                                         }
-                                        System.Diagnostics.Process.Start("ShengJi.exe");
+                                        System.Diagnostics.Process.Start(Application.StartupPath + "\\ShengJi.exe");
+                                        return;
                                     }
                                 }
                             }
@@ -862,11 +869,15 @@ namespace Insurance
                     {
                         MessageBox.Show("执行错误！" + ex.ToString(), "提示", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
                     }
+                    finally
+                    {
+                        if (reader != null) reader.Close();
+                    }
                 }
-                // Runs on every click while online, whatever was answered above, so a temp.mdb
-                // left by an earlier attempt is imported here too.
-                string FileName = "temp.mdb";
-                if (System.IO.File.Exists(Application.StartupPath + "\\" + FileName))
+                // Runs on every click while online unless the updater was started above, so a
+                // temp.mdb left by an earlier attempt is imported here too.
+                string FileName = Path.Combine(Application.StartupPath, "temp.mdb");
+                if (System.IO.File.Exists(FileName))
                 {
                     // InputBackup makes one InputData call per table with the snapshot file, and a
                     // table the upgrade must carry over needs its own line there. The array is

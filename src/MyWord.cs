@@ -91,10 +91,9 @@ namespace Insurance
                 oDoc.PageSetup.Orientation = WdOrientation.wdOrientLandscape;
             else
                 oDoc.PageSetup.Orientation = WdOrientation.wdOrientPortrait;
-            // Width and height are always set to 29.7 by 21 cm whichever orientation was chosen,
-            // so the final shape comes from these sizes.
-            oDoc.PageSetup.PageWidth = oWord.CentimetersToPoints(29.7f);
-            oDoc.PageSetup.PageHeight = oWord.CentimetersToPoints(21.0f);
+            // The A4 sizes follow the orientation chosen: 29.7 by 21 cm across, 21 by 29.7 cm upright.
+            oDoc.PageSetup.PageWidth = oWord.CentimetersToPoints(portrait == 0 ? 29.7f : 21.0f);
+            oDoc.PageSetup.PageHeight = oWord.CentimetersToPoints(portrait == 0 ? 21.0f : 29.7f);
         }
         /// <summary>
         /// 要求在当前段落写入字符串

@@ -28,12 +28,13 @@ namespace Insurance
             // straight to migration and login.
             if (InternetGetConnectedState(0, 0))
             {
+                XmlTextReader xtr = null;
                 try
                 {
                     if (File.Exists(Application.StartupPath + "\\Update.xml"))
                     {
                         FileStream fs = new FileStream(Application.StartupPath + "\\Update.xml", FileMode.Open);
-                        XmlTextReader xtr = new XmlTextReader(fs);
+                        xtr = new XmlTextReader(fs);
                         string xmlVersion = "0";
                         while (xtr.Read())
                         {
@@ -44,7 +45,8 @@ namespace Insurance
                             }
                         }
                         // The inner catch shows version or copy errors here, so xtr.Close below
-                        // still runs; if the outer block throws, the reader and stream stay open.
+                        // still runs; if the outer block throws, the finally closes the reader and
+                        // its stream.
                         try
                         {
                             string ProgramVersion = gn.GetVersion()[0];
@@ -59,10 +61,10 @@ namespace Insurance
                                     // This copy must exist before ShengJi.exe replaces the
                                     // database, because the migration below reads from it on the
                                     // next start.
-                                    File.Copy("Insurance.mdb", "temp.mdb", true);
+                                    File.Copy(Application.StartupPath + "\\Insurance.mdb", Application.StartupPath + "\\temp.mdb", true);
                                     // The timestamp in the name, e.g. 20240131093005, gives each
                                     // upgrade its own backup, so earlier ones are not overwritten.
-                                    File.Copy("Insurance.mdb", "数据备份" + DateTime.Now.ToString("yyyyMMddHHmmss") + ".mdb", true);
+                                    File.Copy(Application.StartupPath + "\\Insurance.mdb", Application.StartupPath + "\\数据备份" + DateTime.Now.ToString("yyyyMMddHHmmss") + ".mdb", true);
                                     if (MessageBox.Show("升级前请先将数据备份，若升级后数据丢失，可将此备份导入。", "提示", MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
                                     {
                                         String DirPath = AppDomain.CurrentDomain.BaseDirectory;//获取当前文件路径
@@ -82,8 +84,10 @@ namespace Insurance
                                             }
                                         }
                                     }
-                                    // Main does not wait for the updater and continues into login.
-                                    System.Diagnostics.Process.Start("ShengJi.exe");
+                                    // Main ends here and leaves the program to the updater; the
+                                    // migration below runs on the start that follows the upgrade.
+                                    System.Diagnostics.Process.Start(Application.StartupPath + "\\ShengJi.exe");
+                                    return;
                                 }
                             }
                         }
@@ -95,12 +99,16 @@ namespace Insurance
                 {
                     MessageBox.Show("执行错误！" + ex.ToString(), "提示", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                 }
+                finally
+                {
+                    if (xtr != null) xtr.Close();
+                }
             }
             // temp.mdb is the copy of the old database made before the updater runs; if it exists,
             // this start follows an upgrade and its records are carried into the new
             // Insurance.mdb.
-            string DataBasePath = @"temp.mdb";
-            if (File.Exists(Application.StartupPath + "\\" + DataBasePath))
+            string DataBasePath = Path.Combine(Application.StartupPath, "temp.mdb");
+            if (File.Exists(DataBasePath))
             {
                 //需要初始化
                 InputDataDialog.InputBackup(DataBasePath);

@@ -202,12 +202,13 @@ namespace Insurance
                 // Answering No leaves Excel unstarted and nothing is written.
                 if (MessageBox.Show("确实要生成报表吗？", "提示", MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
                 {
+                    Microsoft.Office.Interop.Excel.Application xlApp = null;
                     try
                     {
                        
                         // Each report starts its own Excel instance, which stays hidden while
                         // cells are filled.
-                        Microsoft.Office.Interop.Excel.Application xlApp = new Microsoft.Office.Interop.Excel.ApplicationClass();
+                        xlApp = new Microsoft.Office.Interop.Excel.ApplicationClass();
                         xlApp.Visible = false;
                         Microsoft.Office.Interop.Excel._Workbook xlBook = xlApp.Workbooks.Add(true);
                         Microsoft.Office.Interop.Excel._Worksheet xlSheet = (Microsoft.Office.Interop.Excel._Worksheet)xlBook.ActiveSheet;
@@ -372,11 +373,14 @@ namespace Insurance
                         xlSheet1 = null;
                         xlApp = null;
                     }
-                    catch
+                    catch (Exception ex)
                     {
                         // Any exception in the block, including database errors, ends here with
-                        // this message about Excel not starting.
-                        MessageBox.Show("无法启动Excel！\n\n可能是您的office软件没安装好。\n请安装完整版的office，并选择完全安装。", "提示", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+                        // this message about Excel not starting and the error's own text. Excel,
+                        // if started, is shown with what was written, and the connection closed.
+                        if (xlApp != null) xlApp.Visible = true;
+                        m_CUntily.DBClose();
+                        MessageBox.Show("无法启动Excel！\n\n可能是您的office软件没安装好。\n请安装完整版的office，并选择完全安装。\n\n" + ex.Message, "提示", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                     }
                 }
             }
@@ -389,10 +393,11 @@ namespace Insurance
                 string strsql = "select Format(KaiPiaoDate,\"yyyy-MM-dd\"), InvoiceDaiMa,InvoiceNumber,FuKuanJinE,CarFactory,CarPai,CarShiBie,InvoiceState from Invoice where OutDate>=#" + strStartDate + "# and OutDate<#" + strEndate + "# order by OutDate";
                 if (MessageBox.Show("确实要生成报表吗？", "提示", MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
                 {
+                    Microsoft.Office.Interop.Excel.Application xlApp = null;
                     try
                     {
 
-                        Microsoft.Office.Interop.Excel.Application xlApp = new Microsoft.Office.Interop.Excel.ApplicationClass();
+                        xlApp = new Microsoft.Office.Interop.Excel.ApplicationClass();
                         xlApp.Visible = false;
                         Microsoft.Office.Interop.Excel._Workbook xlBook = xlApp.Workbooks.Add(true);
                         Microsoft.Office.Interop.Excel._Worksheet xlSheet = (Microsoft.Office.Interop.Excel._Worksheet)xlBook.ActiveSheet;
@@ -623,9 +628,12 @@ namespace Insurance
                         xlSheet = null;
                         xlApp = null;
                     }
-                    catch
+                    catch (Exception ex)
                     {
-                        MessageBox.Show("无法启动Excel！\n\n可能是您的office软件没安装好。\n请安装完整版的office，并选择完全安装。", "提示", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+                        // As above: Excel is shown, the connection closed, the error named.
+                        if (xlApp != null) xlApp.Visible = true;
+                        m_CUntily.DBClose();
+                        MessageBox.Show("无法启动Excel！\n\n可能是您的office软件没安装好。\n请安装完整版的office，并选择完全安装。\n\n" + ex.Message, "提示", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                     }
                 }
             }
@@ -638,10 +646,11 @@ namespace Insurance
                 string strsql = "select JingShouRen,LianXiRen,DaiBanRen,MailDepartment,CarPai,Format(KaiPiaoDate,\"yyyy-MM-dd\"), InvoiceDaiMa,InvoiceNumber,ZengZhiShui,FuWuFei,ShuoMing from Invoice where InvoiceState<>3 and OutDate>=#" +strStartDate+"# and OutDate<#"+ strEndate + "# order by InvoiceNumber";
                 if (MessageBox.Show("确实要生成报表吗？", "提示", MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
                 {
+                    Microsoft.Office.Interop.Excel.Application xlApp = null;
                     try
                     {
 
-                        Microsoft.Office.Interop.Excel.Application xlApp = new Microsoft.Office.Interop.Excel.ApplicationClass();
+                        xlApp = new Microsoft.Office.Interop.Excel.ApplicationClass();
                         xlApp.Visible = false;
                         Microsoft.Office.Interop.Excel._Workbook xlBook = xlApp.Workbooks.Add(true);
                         Microsoft.Office.Interop.Excel._Worksheet xlSheet = (Microsoft.Office.Interop.Excel._Worksheet)xlBook.ActiveSheet;
@@ -799,9 +808,12 @@ namespace Insurance
                         xlSheet = null;
                         xlApp = null;
                     }
-                    catch
+                    catch (Exception ex)
                     {
-                        MessageBox.Show("无法启动Excel！\n\n可能是您的office软件没安装好。\n请安装完整版的office，并选择完全安装。", "提示", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+                        // As above: Excel is shown, the connection closed, the error named.
+                        if (xlApp != null) xlApp.Visible = true;
+                        m_CUntily.DBClose();
+                        MessageBox.Show("无法启动Excel！\n\n可能是您的office软件没安装好。\n请安装完整版的office，并选择完全安装。\n\n" + ex.Message, "提示", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                     }
                 }
             }

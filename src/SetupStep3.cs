@@ -606,10 +606,10 @@ namespace Insurance
                 ps.RawKind = 0;
                 // PaperSize takes hundredths of an inch, so millimetres are multiplied by 100 and
                 // divided by 25.4, then truncated. For example, 241 mm gives 24100 / 25.4 = 948.8,
-                // which becomes 948. int.Parse needs a whole number here, and it runs before the
-                // try below.
-                ps.Width = (int)(100 * int.Parse(ZhiBiao[2]) / Rate);
-                ps.Height = (int)(100 * int.Parse(ZhiBiao[3]) / Rate);
+                // which becomes 948. The sizes are read as double.Parse reads them in bt_OK, so a
+                // saved 241.5 gives 950.
+                ps.Width = (int)(100 * double.Parse(ZhiBiao[2]) / Rate);
+                ps.Height = (int)(100 * double.Parse(ZhiBiao[3]) / Rate);
                 p.DefaultPageSettings.PaperSize = ps;
 
 
@@ -923,7 +923,7 @@ namespace Insurance
                 // EWM[0] and EWM[1] are millimetre offsets from the form origin. The code adds 1
                 // mm more downward.
                 gp.DrawImage(image, x + ConvertXY(Double.Parse(EWM[0])), y + ConvertXY(Double.Parse(EWM[1])) + ConvertXY(1));
-                
+                image.Dispose();
             }
 
 
@@ -990,7 +990,9 @@ namespace Insurance
                     gp.DrawString(values[35], fHeader,
                    bPrint, new RectangleF(x + ConvertXY(ZuoBiao[32, 0]), y + rowHeight * 17, ConvertXY(ZuoBiao[32, 1]), rowHeight), FormatLeft);
 
-
+            // Fonts, brushes, pens and formats hold GDI handles: each page gives its own back.
+            f1.Dispose(); fHeader.Dispose(); fb3.Dispose(); fb4.Dispose(); bcolor.Dispose(); bPrint.Dispose();
+            PenBlue.Dispose(); PenBlueBold.Dispose(); Format.Dispose(); FormatLeft.Dispose(); FormatFyLeft.Dispose();
         }
 
         #region  数字验证

@@ -31,6 +31,12 @@ namespace Insurance.Tests
         [Fact]
         public void StockInBooksTheRangeAndTheMonthGridShowsIt()
         {
+            // Full-width digits from a Chinese input method are no invoice number.
+            FaPiaoIn wide = new FaPiaoIn();
+            Ui.Get<TextBox>(wide, "FaPiaoDaiMa").Text = "135081520003";
+            Ui.Get<TextBox>(wide, "FaPiaoNumber1").Text = Ui.Get<TextBox>(wide, "FaPiaoNumber2").Text = "０００００１０１";
+            Assert.Equal(new[] { "发票号码必须为8位数字！" }, Ui.Answer(DialogResult.Yes, () => Ui.Click(wide, "Add_Click")));
+
             FaPiaoIn f = StockIn("135081520003", "00000101", "00000150");
             DataGridView grid = Ui.Get<DataGridView>(f, "dataGridView2");
             Assert.Equal(50, grid.Rows.Count);

@@ -198,6 +198,17 @@ namespace Insurance.Tests
             Assert.Equal(7, cu.GetRecordCount("", "Invoice"));
             Assert.Equal(1, cu.GetRecordCount("CarKind=?", "Setup_CarKind", "轿车"));
             Assert.Equal(1, cu.GetRecordCount("UserName=?", "Users", "admin"));
+
+            // A row this table cannot take (an ID that is no number) fails the import and leaves
+            // the table as it was, and the database free for the next write.
+            using (SqliteConnection c = new SqliteConnection("Data Source=" + backup))
+            {
+                c.Open();
+                new SqliteCommand("drop table Setup_CarKind; create table Setup_CarKind (ID text, CarKind text); insert into Setup_CarKind values ('一','货车')", c).ExecuteNonQuery();
+            }
+            Assert.StartsWith("导入失败！", Ui.Answer(DialogResult.Yes, () => Ui.Click(f, "bt_Input_Click")).Last());
+            Assert.Equal(1, cu.GetRecordCount("CarKind=?", "Setup_CarKind", "轿车"));
+            Assert.Empty(Ui.Answer(DialogResult.OK, () => cu.ExecSql("delete from Setup_CarKind")));
         }
 
         [Fact]

@@ -151,6 +151,40 @@ namespace Insurance.Tests
             Assert.Equal(new[] { "否", "否", "yyyy-MM-dd", "是" }, new[] { p[2], p[3], p[4], p[5] });
         }
 
+        /// <summary>Runs the action while the save dialog it opens is answered with the path.</summary>
+        static void SaveAs(string path, Action action)
+        {
+            var timer = new Timer { Interval = 50 };
+            timer.Tick += (s, e) =>
+            {
+                foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.Visible && f.GetType().Name == "DialogForm").ToList())
+                {
+                    object dialog = Ui.Get<object>(f, "owner");
+                    Ui.Get<ComboBox>(dialog, "fileNameComboBox").Text = path;
+                    Ui.Call(dialog, "OnClickOpenSaveButton", null, EventArgs.Empty);
+                }
+            };
+            timer.Start();
+            try { action(); }
+            finally { timer.Dispose(); }
+        }
+
+        [Fact]
+        public void BackupWritesTheChosenFileAndTheFixedCopyWhereTheUserMayWrite()
+        {
+            MainForm.USERNAME = "admin";
+            MainForm.USERKIND = "系统管理员";
+            var f = new MainForm();
+            string chosen = Path.Combine(Path.GetTempPath(), "start_backup.mdb");
+            string fixedCopy = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.LocalApplicationData), "Insurance_bak.mdb");
+            foreach (string file in new[] { chosen, fixedCopy })
+                if (File.Exists(file)) File.Delete(file);
+            var node = new TreeNodeMouseClickEventArgs(Ui.Get<TreeNode>(f, "DataBakcup"), MouseButtons.Left, 1, 0, 0);
+            Assert.Empty(Ui.Answer(DialogResult.OK, () => SaveAs(chosen, () => Ui.Call(f, "treeView1_NodeMouseClick", null, node))));
+            Assert.True(File.Exists(chosen));
+            Assert.True(File.Exists(fixedCopy));
+        }
+
         [Fact]
         public void CompactKeepsTheData()
         {

@@ -10,8 +10,11 @@ namespace System.Data.OleDb
 
         public OleDbDataAdapter(string selectCommandText, OleDbConnection selectConnection)
         {
-            Inner = new SqliteDataAdapter(new OleDbCommand(selectCommandText, selectConnection).Inner);
+            SelectCommand = new OleDbCommand(selectCommandText, selectConnection);
+            Inner = new SqliteDataAdapter(SelectCommand.Inner);
         }
+
+        public OleDbCommand SelectCommand { get; private set; }
 
         public int Fill(DataSet dataSet) { return OleDbException.Wrap(() => Inner.Fill(dataSet)); }
         public int Fill(DataSet dataSet, string srcTable) { return OleDbException.Wrap(() => Inner.Fill(dataSet, srcTable)); }
