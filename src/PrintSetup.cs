@@ -260,7 +260,7 @@ namespace Insurance
         {
             double x, y, fontSize, rowHeight;
             int width, height;
-            // Width and Height must be whole numbers: SetupStep3's sample print int.Parses them.
+            // Width and Height are whole millimetres, as the PrintSetup table keeps them.
             if (!double.TryParse(X.Text.Trim(), out x) || !double.TryParse(Y.Text.Trim(), out y)
                 || !int.TryParse(InvoiceWidth.Text.Trim(), out width) || !int.TryParse(InvoiceHeight.Text.Trim(), out height)
                 || !double.TryParse(FontSize.Text.Trim(), out fontSize) || !double.TryParse(RowHeight.Text.Trim(), out rowHeight))
