@@ -497,10 +497,10 @@ namespace Insurance
 
          private void Add_Click(object sender, EventArgs e)
          {
-             bbb();
+             RuKu();
          }
 
-         private void bbb() {
+         private void RuKu() {
              Cursor.Current = Cursors.WaitCursor;
              // Both formats are checked for the digits 0-9 (\d would also let full-width digits
              // through) before Convert.ToInt64, so the conversion cannot throw on bad input.
