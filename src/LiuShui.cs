@@ -44,45 +44,40 @@ namespace Insurance
 
         public void FillDataGrid()
         {
-            string str = this.StartDate.Value.ToString("yyyy-MM-dd");
+            string strStartDate = this.StartDate.Value.ToString("yyyy-MM-dd");
             // The upper bound is the day after the picked end date and the queries use "<", so
             // every invoice from the whole end day is included whatever its time. Picking the 31st
             // sends the 1st of the next month as an exclusive bound.
-            string str2 = this.EndDate.Value.AddDays(1.0).ToString("yyyy-MM-dd");
+            string strEndDate = this.EndDate.Value.AddDays(1.0).ToString("yyyy-MM-dd");
             CUntily utily = new CUntily();
             // Access SQL with #date# literals and iif. The six selected columns must stay in the
             // order of the grid columns. InvoiceState 3 is shown as the void mark.
-            utily.FillDataGrid("select InvoiceDaiMa,InvoiceNumber,FuKuanJinE,Format(OutDate,\"yyyy-MM-dd\"),JingShouRen,iif(InvoiceState=3,\"作废\",\"\") from Invoice where OutDate>=#" + str + "# and OutDate<#" + str2 + "#", this.dataGridView1);
-            CUntily utily2 = utily;
+            utily.FillDataGrid("select InvoiceDaiMa,InvoiceNumber,FuKuanJinE,Format(OutDate,\"yyyy-MM-dd\"),JingShouRen,iif(InvoiceState=3,\"作废\",\"\") from Invoice where OutDate>=#" + strStartDate + "# and OutDate<#" + strEndDate + "#", this.dataGridView1);
             // The count includes voided invoices, which are counted again separately below.
-            int num = utily2.GetRecordCount("OutDate>=#" + str + "# and OutDate<#" + str2 + "#", "Invoice");
-            CUntily utily3 = utily;
-            int num2 = utily3.GetRecordCount("OutDate>=#" + str + "# and OutDate<#" + str2 + "# and InvoiceState=3", "Invoice");
-            CUntily utily4 = utily;
+            int count = utily.GetRecordCount("OutDate>=#" + strStartDate + "# and OutDate<#" + strEndDate + "#", "Invoice");
+            int zuoFeiCount = utily.GetRecordCount("OutDate>=#" + strStartDate + "# and OutDate<#" + strEndDate + "# and InvoiceState=3", "Invoice");
             // The total leaves out voided invoices (InvoiceState<>3), so it can be lower than the
             // sum of the listed amounts.
-            string str3 = utily4.GetLiuShuiJinE("OutDate>=#" + str + "# and OutDate<#" + str2 + "# and InvoiceState<>3");
+            string jinE = utily.GetLiuShuiJinE("OutDate>=#" + strStartDate + "# and OutDate<#" + strEndDate + "# and InvoiceState<>3");
             // The label is rebuilt from scratch on every search, so earlier totals never pile up.
-            this.HeJi.Text = "开票份数：" + num.ToString();
+            this.HeJi.Text = "开票份数：" + count.ToString();
             // The void count is shown only when at least one invoice in the range is voided.
-            if (num2 != 0)
+            if (zuoFeiCount != 0)
             {
-                Label label = this.HeJi;
-                label.Text = label.Text + "  其中作废：" + num2.ToString();
+                this.HeJi.Text = this.HeJi.Text + "  其中作废：" + zuoFeiCount.ToString();
             }
-            Label label2 = this.HeJi;
-            label2.Text = label2.Text + "  合计：" + str3;
+            this.HeJi.Text = this.HeJi.Text + "  合计：" + jinE;
         }
 
         private void MakeReport_Click(object sender, EventArgs e)
         {
-            string str = this.StartDate.Value.ToString("yyyy-MM-dd");
-            string str2 = this.EndDate.Value.AddDays(1.0).ToString("yyyy-MM-dd");
+            string strStartDate = this.StartDate.Value.ToString("yyyy-MM-dd");
+            string strEndDate = this.EndDate.Value.AddDays(1.0).ToString("yyyy-MM-dd");
             CUntily utily = new CUntily();
             // Element [1] decides the amount format below, so this array needs at least two
             // entries.
-            string[] strArray = utily.GetPrintParameter();
-            string cmdText = "select InvoiceDaiMa,InvoiceNumber,FuKuanJinE,Format(OutDate,\"yyyy-MM-dd\"),JingShouRen,InvoiceState from Invoice where OutDate>=#" + str + "# and OutDate<#" + str2 + "#";
+            string[] strPrintParameter = utily.GetPrintParameter();
+            string cmdText = "select InvoiceDaiMa,InvoiceNumber,FuKuanJinE,Format(OutDate,\"yyyy-MM-dd\"),JingShouRen,InvoiceState from Invoice where OutDate>=#" + strStartDate + "# and OutDate<#" + strEndDate + "#";
             if (MessageBox.Show("确实要生成报表吗？", "提示", MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
             {
                 // Every exception inside, whether from Excel or from the database, ends at the
@@ -116,12 +111,9 @@ namespace Insurance
                     // Shows the end date as picked, not the exclusive next-day bound used in the
                     // queries.
                     application.Cells[2, 1] = "单位名称：" + utily.GetDepartmentName() + "    使用时间：" + this.StartDate.Value.ToString("yyyy-MM-dd") + "至" + this.EndDate.Value.ToString("yyyy-MM-dd") + "       报表日期：" + DateTime.Now.ToString("yyyy-MM-dd");
-                    CUntily utily2 = utily;
-                    int count = utily2.GetRecordCount("OutDate>=#" + str + "# and OutDate<#" + str2 + "#", "Invoice");
-                    CUntily utily3 = utily;
-                    int num2 = utily3.GetRecordCount("OutDate>=#" + str + "# and OutDate<#" + str2 + "# and InvoiceState=3", "Invoice");
-                    CUntily utily4 = utily;
-                    string str4 = utily4.GetLiuShuiJinE("OutDate>=#" + str + "# and OutDate<#" + str2 + "# and InvoiceState<>3");
+                    int count = utily.GetRecordCount("OutDate>=#" + strStartDate + "# and OutDate<#" + strEndDate + "#", "Invoice");
+                    int zuoFeiCount = utily.GetRecordCount("OutDate>=#" + strStartDate + "# and OutDate<#" + strEndDate + "# and InvoiceState=3", "Invoice");
+                    string jinE = utily.GetLiuShuiJinE("OutDate>=#" + strStartDate + "# and OutDate<#" + strEndDate + "# and InvoiceState<>3");
                     // Row 3 is the header row and rows 4 to count+3 hold the data, so the grid of
                     // cells covers count+1 rows. The count comes from a separate query, so it has
                     // to match the rows the reader returns. With zero invoices only the header row
@@ -156,7 +148,7 @@ namespace Insurance
                         application.Cells[row, 2] = reader.GetValue(1).ToString();
                         // "是" switches on thousand separators: 1234.5 becomes "1,234.50" instead
                         // of "1234.50".
-                        if (strArray[1] == "是")
+                        if (strPrintParameter[1] == "是")
                         {
                             // GetDouble requires FuKuanJinE to come back as a double; any other
                             // type throws and ends in the catch.
@@ -185,13 +177,13 @@ namespace Insurance
                     range.RowHeight = 20;
                     range.HorizontalAlignment = Microsoft.Office.Interop.Excel.XlHAlign.xlHAlignRight;
                     range.VerticalAlignment = Microsoft.Office.Interop.Excel.XlVAlign.xlVAlignCenter;
-                    string str5 = "开票份数：" + count.ToString();
-                    if (num2 != 0)
+                    string strHeJi = "开票份数：" + count.ToString();
+                    if (zuoFeiCount != 0)
                     {
-                        str5 = str5 + "  其中作废：" + num2.ToString();
+                        strHeJi = strHeJi + "  其中作废：" + zuoFeiCount.ToString();
                     }
-                    str5 = str5 + "  合计：" + str4;
-                    application.Cells[count + 4, 1] = str5;
+                    strHeJi = strHeJi + "  合计：" + jinE;
+                    application.Cells[count + 4, 1] = strHeJi;
                     // Excel is made visible only after the sheet is complete. The workbook is left
                     // open and unsaved for the user.
                     application.Visible = true;
@@ -217,11 +209,11 @@ namespace Insurance
             {
                 // FullRowSelect with MultiSelect off makes the selected row the current row. Code
                 // and number together identify the invoice.
-                string str = this.dataGridView1.CurrentRow.Cells[0].Value.ToString();
-                string str2 = this.dataGridView1.CurrentRow.Cells[1].Value.ToString();
+                string daiMa = this.dataGridView1.CurrentRow.Cells[0].Value.ToString();
+                string number = this.dataGridView1.CurrentRow.Cells[1].Value.ToString();
                 FaPiaoXiangQingDialog dialog = new FaPiaoXiangQingDialog {
-                    InvoiceDaiMa = str,
-                    InvoiceNumber = str2
+                    InvoiceDaiMa = daiMa,
+                    InvoiceNumber = number
                 };
                 dialog.ShowDialog();
             }
@@ -235,11 +227,11 @@ namespace Insurance
             }
             else if (MessageBox.Show("确实要反作废吗？", "提示", MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
             {
-                string str = this.dataGridView1.CurrentRow.Cells[0].Value.ToString();
-                string str2 = this.dataGridView1.CurrentRow.Cells[1].Value.ToString();
+                string daiMa = this.dataGridView1.CurrentRow.Cells[0].Value.ToString();
+                string number = this.dataGridView1.CurrentRow.Cells[1].Value.ToString();
                 // The invoice is matched on the code and number pair. Single quotes are doubled so
                 // they stay inside the SQL string literals.
-                string strSql = "update Invoice set InvoiceState=2 where InvoiceDaiMa='" + str.Replace("'", "''") + "' and InvoiceNumber='" + str2.Replace("'", "''") + "'";
+                string strSql = "update Invoice set InvoiceState=2 where InvoiceDaiMa='" + daiMa.Replace("'", "''") + "' and InvoiceNumber='" + number.Replace("'", "''") + "'";
                 // The grid is reloaded only when the update reports success.
                 if (new CUntily().ExecSql(strSql))
                 {
@@ -476,11 +468,11 @@ namespace Insurance
             // A RowIndex of -1 means the column header was double-clicked, which opens nothing.
             if (e.RowIndex != -1)
             {
-                string str = this.dataGridView1.CurrentRow.Cells[0].Value.ToString();
-                string str2 = this.dataGridView1.CurrentRow.Cells[1].Value.ToString();
+                string daiMa = this.dataGridView1.CurrentRow.Cells[0].Value.ToString();
+                string number = this.dataGridView1.CurrentRow.Cells[1].Value.ToString();
                 FaPiaoXiangQingDialog dialog = new FaPiaoXiangQingDialog {
-                    InvoiceDaiMa = str,
-                    InvoiceNumber = str2
+                    InvoiceDaiMa = daiMa,
+                    InvoiceNumber = number
                 };
                 dialog.ShowDialog();
             }
