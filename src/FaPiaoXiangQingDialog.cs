@@ -58,7 +58,7 @@ namespace Insurance
             CarManager.Text = invoicexiangqing[16];
             FuKuanJinE.Text = invoicexiangqing[17];
             // The amount in words is derived from the text just put into the figures box, so it
-            // must stay after line 711.
+            // must stay after the line above.
             FuKuanJinEDaXie.Text = Money.ConvertSum(FuKuanJinE.Text);
 
             PaiMaiDepartment.Text =invoicexiangqing[18];

@@ -196,7 +196,7 @@ namespace Insurance
                 // Element 1 of the print parameters decides whether amounts get thousands
                 // separators.
                 string[] strPrintParameter = m_CUntily.GetPrintParameter();
-                // The filter here matches the count at 203, so the reader returns exactly intSum
+                // The filter here matches the intSum count below, so the reader returns exactly intSum
                 // rows.
                 string strsql = "select InvoiceDaiMa,InvoiceNumber,FuKuanJinE,Format(OutDate,\"yyyy-MM-dd\"),JingShouRen,InvoiceState from Invoice where OutDate>=#" + strStartDate + "# and OutDate<#" + strEndate + "#";
                 // Answering No leaves Excel unstarted and nothing is written.
@@ -278,9 +278,9 @@ namespace Insurance
                             // 12345.6 becomes "12,345.60" or "12345.60", with separators from the
                             // current culture.
                             if (strPrintParameter[1] == "是")
-                                xlApp.Cells[i, 3] = string.Format("{0:N2}", (double)reader.GetDouble(2));
+                                xlApp.Cells[i, 3] = string.Format("{0:N2}", reader.GetDouble(2));
                             else
-                                xlApp.Cells[i, 3] = string.Format("{0:F2}", (double)reader.GetDouble(2));
+                                xlApp.Cells[i, 3] = string.Format("{0:F2}", reader.GetDouble(2));
                             // Column 3 arrives already formatted by Format() in the query; it is
                             // parsed and reformatted so the cell always reads yyyy-MM-dd.
                             xlApp.Cells[i, 4] = DateTime.Parse(reader.GetValue(3).ToString()).ToString("yyyy-MM-dd");
@@ -496,9 +496,9 @@ namespace Insurance
                             else
                                 xlApp.Cells[irow, 4] = reader.GetValue(2).ToString();
                             if (strPrintParameter[1] == "是")
-                                xlApp.Cells[irow, 5] = string.Format("{0:N2}", (double)reader.GetDouble(3));
+                                xlApp.Cells[irow, 5] = string.Format("{0:N2}", reader.GetDouble(3));
                             else
-                                xlApp.Cells[irow, 5] = string.Format("{0:F2}", (double)reader.GetDouble(3));
+                                xlApp.Cells[irow, 5] = string.Format("{0:F2}", reader.GetDouble(3));
                            
                             // Columns F, G, H, J, L and M have no source field and are left blank
                             // for manual entry.
@@ -543,7 +543,7 @@ namespace Insurance
 
 
                         // This sheet is added in front of the detail sheet and activated for the
-                        // same reason as at 259, because xlApp.Cells follows the active sheet.
+                        // same reason as the other layout's statistics sheet: xlApp.Cells follows the active sheet.
                         Microsoft.Office.Interop.Excel._Worksheet xlSheet1 = (Microsoft.Office.Interop.Excel._Worksheet)xlBook.Sheets.Add(System.Reflection.Missing.Value, System.Reflection.Missing.Value, System.Reflection.Missing.Value, System.Reflection.Missing.Value);
                         xlSheet1.Name = "二手车销售统一发票领用存月报表";
                         xlSheet1.Activate();
