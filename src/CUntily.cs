@@ -1085,7 +1085,6 @@ namespace Insurance
         public string MakeFaPiaoNumber(long _number)
         {
             string getnumber = _number.ToString();
-            int lenth = getnumber.Length;
             while (getnumber.Length < 8)
             {
                 getnumber = "0" + getnumber;
@@ -1560,12 +1559,10 @@ namespace Insurance
             DBOpen();
             OleDbCommand cmd = new OleDbCommand(str, DBConnection);
             OleDbDataReader reader = cmd.ExecuteReader();
-            int i = 0;
             while (reader.Read())
             {
                 thearr[0] = int.Parse(reader.GetValue(0).ToString());
                 thearr[1] = int.Parse(reader.GetValue(1).ToString());
-                i = i + 1;
             }
             reader.Close();
             

@@ -525,12 +525,9 @@ namespace Insurance
             CUntily Untily = new CUntily();
             // The printer and paper size come from the saved settings, not from the boxes on this
             // form. Changes must be confirmed with bt_OK before a sample print will use them.
-            string m_Name = Untily.GetDePrinter();
+            string strName = Untily.GetDePrinter();
             string[] ZhiBiao = Untily.GetPrintXY();
 
-
-            string strName;
-            strName = m_Name;
 
 
 
@@ -703,7 +700,7 @@ namespace Insurance
             Pen PenBlue = new Pen(bcolor);
 
             Pen PenBlueBold = new Pen(bcolor);
-            PenBlueBold.Width = (float)(2);
+            PenBlueBold.Width = 2;
             // All vertical positions count in whole rows of this height, which the stored row
             // height converts to page units.
             Single rowHeight=ConvertXY(Untily.GetRowHeight());
