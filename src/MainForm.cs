@@ -67,7 +67,7 @@ namespace Insurance
         TreeNode InvoiceLiuShui = new TreeNode("发票开据明细表");
         TreeNode InvoiceZuoFeiList = new TreeNode("作废发票列表");
         TreeNode InvoiceTongJi = new TreeNode("发票使用情况统计表");
-        TreeNode ReportDate = new TreeNode("生成综合报表");
+        TreeNode ReportData = new TreeNode("生成综合报表");
         TreeNode AllInvoiceContent = new TreeNode("输出所有发票内容");
 
         TreeNode DataWeiHu = new TreeNode("数据维护");
@@ -161,7 +161,7 @@ namespace Insurance
                 TongJiInvoice.Nodes.Add(InvoiceLiuShui);
                 TongJiInvoice.Nodes.Add(InvoiceZuoFeiList);
                 TongJiInvoice.Nodes.Add(InvoiceTongJi);
-                TongJiInvoice.Nodes.Add(ReportDate);
+                TongJiInvoice.Nodes.Add(ReportData);
                 TongJiInvoice.Nodes.Add(AllInvoiceContent);
             }
             else
@@ -365,7 +365,7 @@ namespace Insurance
                 splitContainer1.Panel2.Controls.Add(new LiuShui());
             }
             //报表
-            else if (e.Node == ReportDate)
+            else if (e.Node == ReportData)
             {
                 ReportData dlg = new ReportData();
                 dlg.ShowDialog();
@@ -766,15 +766,15 @@ namespace Insurance
                             reader.XmlResolver = null;
                             // Stays "0" when no element named Version is found, so any positive
                             // GetVersion value counts as newer. If the element has no Num
-                            // attribute, OutData becomes null and double.Parse throws.
-                            string OutData = "0";
+                            // attribute, xmlVersion becomes null and double.Parse throws.
+                            string xmlVersion = "0";
                             while (reader.Read())
                             {
                                 // Takes the first element named Version at any depth and stops
                                 // reading.
                                 if (reader.Name == "Version")
                                 {
-                                    OutData = reader.GetAttribute("Num");
+                                    xmlVersion = reader.GetAttribute("Num");
                                     break;
                                 }
                             }
@@ -782,14 +782,14 @@ namespace Insurance
 
                             try
                             {
-                                string Vdata = cu.GetVersion()[0];
+                                string ProgramVersion = cu.GetVersion()[0];
 
                                 // Versions are compared as numbers, not strings. A GetVersion
                                 // value of "1.8" beats an Update.xml Num of "1.73" because 1.8 >
                                 // 1.73, while "1.10" would rank below "1.9". double.Parse follows
                                 // the current culture and throws on anything non-numeric; the
                                 // catch below shows that error.
-                                if (double.Parse(Vdata) > double.Parse(OutData))
+                                if (double.Parse(ProgramVersion) > double.Parse(xmlVersion))
                                 {
                                     // temp.mdb is the snapshot the import further down reads back.
                                     // The copies go to the startup folder, where that import looks.
