@@ -196,8 +196,8 @@ namespace Insurance
                 // Element 1 of the print parameters decides whether amounts get thousands
                 // separators.
                 string[] strPrintParameter = m_CUntily.GetPrintParameter();
-                // The filter here matches the intSum count below, so the reader returns exactly intSum
-                // rows.
+                // The filter here matches the intSum count below, so the reader returns exactly
+                // intSum rows.
                 string strsql = "select InvoiceDaiMa,InvoiceNumber,FuKuanJinE,Format(OutDate,\"yyyy-MM-dd\"),JingShouRen,InvoiceState from Invoice where OutDate>=#" + strStartDate + "# and OutDate<#" + strEndate + "#";
                 // Answering No leaves Excel unstarted and nothing is written.
                 if (MessageBox.Show("确实要生成报表吗？", "提示", MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
@@ -543,7 +543,8 @@ namespace Insurance
 
 
                         // This sheet is added in front of the detail sheet and activated for the
-                        // same reason as the other layout's statistics sheet: xlApp.Cells follows the active sheet.
+                        // same reason as the other layout's statistics sheet: xlApp.Cells follows
+                        // the active sheet.
                         Microsoft.Office.Interop.Excel._Worksheet xlSheet1 = (Microsoft.Office.Interop.Excel._Worksheet)xlBook.Sheets.Add(System.Reflection.Missing.Value, System.Reflection.Missing.Value, System.Reflection.Missing.Value, System.Reflection.Missing.Value);
                         xlSheet1.Name = "二手车销售统一发票领用存月报表";
                         xlSheet1.Activate();
